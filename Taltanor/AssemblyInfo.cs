@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("ElneRio")]
+[assembly: InternalsVisibleTo("CalvoBex")]
+[assembly: InternalsVisibleTo("Tests")]
