@@ -1,0 +1,120 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+using Taltanor.PluginPrestaShop;
+
+namespace ElneRio
+{
+    public partial class B2BCustomerAccountCreateForm : Form
+    {
+        private string ConnectionString = "";
+        private int SourceId = 0;
+        private int CompanyId = 0;
+
+        public B2BCustomerAccountCreateForm(int sourceId, string connectionString, int companyId)
+        {
+            InitializeComponent();
+
+            SourceId = sourceId;
+            ConnectionString = connectionString;
+            CompanyId = companyId;
+        }
+
+        private void B2BCustomerAccountCreateForm_Load(object sender, EventArgs e)
+        {
+            LoadAttributeList();
+            LoadCategoryList();
+        }
+
+        /// <summary>
+        /// Klasyfikacje kontrahentów firmy; 0 oznacza wszystkich kontrahentów.
+        /// </summary>
+        private void LoadCategoryList()
+        {
+            DataTable dt = new DataTable();
+
+            SqlConnection myConnection = new SqlConnection(ConnectionString);
+            try
+            {
+                myConnection.Open();
+                SqlCommand myCommand = myConnection.CreateCommand();
+                myCommand.CommandType = CommandType.Text;
+                myCommand.CommandText = "SELECT [value] = 0, [display] = '(wszystkie)', [lp] = 0 "
+                                      + " UNION SELECT [value] = ID_KLASYFIKACJI, [display] = ISNULL(NAZWA,''), [lp] = 1 FROM dbo.KLASYFIKACJA_KONTRAHENTA WHERE ID_FIRMY = @companyId "
+                                      + " ORDER BY [lp], [display] ";
+                myCommand.Parameters.Add("@companyId", SqlDbType.Int);
+                myCommand.Parameters["@companyId"].Value = CompanyId;
+                SqlDataReader myReader = myCommand.ExecuteReader();
+                dt.Load(myReader);
+                myConnection.Close();
+            }
+            catch (Exception ex)
+            {
+                if (myConnection.State == ConnectionState.Open)
+                    myConnection.Close();
+                MessageBox.Show("Wystąpił błąd podczas odczytu listy klasyfikacji kontrahentów.\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            cbCategory.DataSource = dt;
+            cbCategory.DisplayMember = "display";
+            cbCategory.ValueMember = "value";
+            cbCategory.Refresh();
+            cbCategory.SelectedIndex = 0;
+        }
+
+        private void LoadAttributeList()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("value", typeof(int));
+            dt.Columns.Add("display", typeof(string));
+            dt.Rows.Add(0, "(brak)");
+
+            cbAttribute.DataSource = dt;
+            cbAttribute.DisplayMember = "display";
+            cbAttribute.ValueMember = "value";
+            cbAttribute.Refresh();
+            cbAttribute.SelectedIndex = 0;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            int categoryId = 0;
+            if (cbCategory.SelectedValue != null)
+            {
+                categoryId = Convert.ToInt32(cbCategory.SelectedValue);
+            }
+            int attributeId = Convert.ToInt32(cbAttribute.SelectedValue);
+            int method = (rbMethod1.Checked ? 1 : 0);
+            int withCategory = (chWithCategory.Checked ? 1 : 0);
+
+            string statement = "Czy chcesz utworzyć konta klientów w sklepie?\r\nKonta zostaną utworzone dla niezablokowanych kontrahentów z adresem e-mail, którzy nie mają jeszcze konta w sklepie.";
+            if (MessageBox.Show(statement, "Potwierdzenie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+            {
+                return;
+            }
+
+            PluginPrestaShop.KontaKlientowKonfiguracja(categoryId, attributeId, method, withCategory);
+
+            ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, PluginPrestaShop.OperationType_CustomerAccountCreateManual);
+            progressBarForm.ShowDialog();
+            progressBarForm.Dispose();
+
+            if (PluginPrestaShop.Bledy.Length > 0)
+            {
+                BraraTra.LogWriter.Write(PluginPrestaShop.Bledy, false, false);
+                MessageBox.Show("Uwaga! Wystąpiły błędy w trakcie tworzenia kont klientów. Szczegóły zostały zapisane w logu.", "Błędy synchronizacji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                MessageBox.Show("Tworzenie kont klientów przebiegło pomyślnie." + PluginPrestaShop.Komunikaty, "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
