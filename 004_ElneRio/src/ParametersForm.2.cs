@@ -1,5 +1,4 @@
 using Taltanor.PluginPrestaShop;
-using Taltanor.Startup.Modules;
 using ElneRio;
 using BraraTra;
 using System;

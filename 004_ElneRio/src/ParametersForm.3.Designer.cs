@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System;
 using System.ServiceProcess;
-using Kreator;
 using Taltanor.Startup;
 
 namespace ElneRio

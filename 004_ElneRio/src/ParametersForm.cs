@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Windows.Forms;
-using TaltanorNet.Taltanor.PluginPrestaShop.AmsEnums;
-using TaltanorNet.Startup.Net;
 
 namespace ElneRio
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace PluginOrderAutoExecution
+namespace Taltanor.PluginOrderAutoExecution
 {
     class FData_Document
     {

@@ -1,4 +1,4 @@
-namespace PluginOrderAutoExecution
+namespace Taltanor.PluginOrderAutoExecution
 {
     /// <summary>
     /// Holds one product line. Its values are copied into the item procedure's parameters when the

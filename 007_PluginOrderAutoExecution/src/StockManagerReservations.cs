@@ -1,4 +1,4 @@
-namespace PluginOrderAutoExecution
+namespace Taltanor.PluginOrderAutoExecution
 {
     using System;
     using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using Taltanor.Http;
-using Taltanor.XML;
 using System.Xml;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;

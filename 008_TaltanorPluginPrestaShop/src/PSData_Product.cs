@@ -1,4 +1,3 @@
-using Taltanor.Sql;
 
 using Taltanor.Http;
 
@@ -10,7 +9,6 @@ using System.Xml;
 using System.IO;
 using System.Collections.Generic;
 
-using ImageTools;
 
 namespace Taltanor.PluginPrestaShop
 {

@@ -1,5 +1,4 @@
 using Taltanor.Http;
-using Taltanor.XML;
 using System.Xml;
 using System.Data.SqlClient;
 

@@ -1,8 +1,5 @@
 using System;
-using Taltanor.Http.PluginV1;
 using System.Xml;
-using Taltanor.Log;
-using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using System.Data.OleDb;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Taltanor.Http;
-using Taltanor.XML;
 using System.Xml;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;

@@ -11,7 +11,6 @@ using Taltanor.ImageTools;
 using Taltanor.PluginOrderAutoExecution;
 using Taltanor.Startup;
 using ElneRio;
-using Taltanor.PluginPrestaShop.Properties;
 #pragma warning disable CS1591
 
 namespace Taltanor.PluginPrestaShop {
@@ -341,13 +340,13 @@ namespace Taltanor.PluginPrestaShop {
                         paramSb.Append("&data[" + iStr + "][productExternalId]=" + dr1["productExternalId"].ToString());
                         paramSb.Append("&data[" + iStr + "][systemProductId]=" + dr1["productId"].ToString());
                         paramSb.Append("&data[" + iStr + "][isVariation]=" + isVariation.ToString());
-                        paramSb.Append("&data[" + iStr + "][variationCode]=" + ElneRio.HttpTools.ToUrlEncode(variationCode.Trim()));
+                        paramSb.Append("&data[" + iStr + "][variationCode]=" + HttpTools.ToUrlEncode(variationCode.Trim()));
                         paramSb.Append("&data[" + iStr + "][active]=" + exportAsActive);
 
-                        paramSb.Append("&data[" + iStr + "][productSupplierCode]=" + ElneRio.HttpTools.ToUrlEncode(dr1["productSupplierCode"].ToString().Trim()));
+                        paramSb.Append("&data[" + iStr + "][productSupplierCode]=" + HttpTools.ToUrlEncode(dr1["productSupplierCode"].ToString().Trim()));
                         paramSb.Append("&data[" + iStr + "][productBarcode]=" + dr1["productBarcode"].ToString());
-                        paramSb.Append("&data[" + iStr + "][supplierName]=" + ElneRio.HttpTools.ToUrlEncode(dr1["supplierName"].ToString().Trim()));
-                        paramSb.Append("&data[" + iStr + "][producerName]=" + ElneRio.HttpTools.ToUrlEncode(dr1["producerName"].ToString().Trim()));
+                        paramSb.Append("&data[" + iStr + "][supplierName]=" + HttpTools.ToUrlEncode(dr1["supplierName"].ToString().Trim()));
+                        paramSb.Append("&data[" + iStr + "][producerName]=" + HttpTools.ToUrlEncode(dr1["producerName"].ToString().Trim()));
                         paramSb.Append("&data[" + iStr + "][taxRate]=" + dr1["taxRate"].ToString());
                         paramSb.Append("&data[" + iStr + "][priceCurrency]=" + dr1["priceCurrency"].ToString());
 
@@ -361,7 +360,7 @@ namespace Taltanor.PluginPrestaShop {
                         if (name.Equals("")) {
                             name = dr1["name"].ToString();
                         }
-                        paramSb.Append("&data[" + iStr + "][name]=" + ElneRio.HttpTools.ToUrlEncode(name.ToString().Trim()));
+                        paramSb.Append("&data[" + iStr + "][name]=" + HttpTools.ToUrlEncode(name.ToString().Trim()));
                         name = "";
                         // "(brak)" means no column is configured, and the field is then sent
                         // empty.
@@ -390,7 +389,7 @@ namespace Taltanor.PluginPrestaShop {
                             name = name.Replace("\r", "");
                             name = name.Replace("\n", "<br/>\r\n");
                         }
-                        paramSb.Append("&data[" + iStr + "][descriptionShort]=" + ElneRio.HttpTools.ToUrlEncode(name.ToString()));
+                        paramSb.Append("&data[" + iStr + "][descriptionShort]=" + HttpTools.ToUrlEncode(name.ToString()));
 
                         name = "";
                         if (!ElneRio.Parameters.ExportProductDescriptionField.Equals("(brak)")) {
@@ -512,7 +511,7 @@ namespace Taltanor.PluginPrestaShop {
                         if (ElneRio.Parameters.ExportProductCategories) {
 
                             paramSb.Append("&data[" + iStr + "][categoryId]=" + dr1["categoryId"].ToString());
-                            paramSb.Append("&data[" + iStr + "][categoryName]=" + ElneRio.HttpTools.ToUrlEncode(dr1["categoryName"].ToString().Trim()));
+                            paramSb.Append("&data[" + iStr + "][categoryName]=" + HttpTools.ToUrlEncode(dr1["categoryName"].ToString().Trim()));
 
                             ex7.Parameters["@productId"].Value = Convert.ToInt32(dr1["productId"]);
                             SqlDataReader dr = ex7.ExecuteReader();
@@ -526,7 +525,7 @@ namespace Taltanor.PluginPrestaShop {
                                 }
                                 paramSb.Append("&data[" + iStr + "][categories][" + catCount.ToString() + "][categoryId]=" + dr["categoryId"].ToString());
                                 paramSb.Append("&data[" + iStr + "][categories][" + catCount.ToString() + "][parentId]=" + dr["parentId"].ToString() ?? "");
-                                paramSb.Append("&data[" + iStr + "][categories][" + catCount.ToString() + "][categoryName]=" + ElneRio.HttpTools.ToUrlEncode(dr["categoryName"].ToString().Trim()));
+                                paramSb.Append("&data[" + iStr + "][categories][" + catCount.ToString() + "][categoryName]=" + HttpTools.ToUrlEncode(dr["categoryName"].ToString().Trim()));
                                 paramSb.Append("&data[" + iStr + "][categories][" + catCount.ToString() + "][showProduct]=" + showProduct);
                                 catCount++;
                             }
@@ -561,7 +560,7 @@ namespace Taltanor.PluginPrestaShop {
                                     stock = stock + tmpStock;
                                     if (ElneRio.Parameters.StockSynchronizeStockDetails) {
                                         paramSb.Append("&data[" + iStr + "][stockDetails][" + detailsiStr + "][warehouseId]=" + dr["warehouseId"].ToString());
-                                        paramSb.Append("&data[" + iStr + "][stockDetails][" + detailsiStr + "][warehouseName]=" + ElneRio.HttpTools.ToUrlEncode(dr["warehouseName"].ToString()));
+                                        paramSb.Append("&data[" + iStr + "][stockDetails][" + detailsiStr + "][warehouseName]=" + HttpTools.ToUrlEncode(dr["warehouseName"].ToString()));
                                         paramSb.Append("&data[" + iStr + "][stockDetails][" + detailsiStr + "][stock]=" + dr["stockSum"].ToString());
                                     }
                                     detailsCount++;
@@ -670,7 +669,7 @@ namespace Taltanor.PluginPrestaShop {
                                         specialsJSON = specialsJSON + ",\"dateFrom\":\"" + dr["dateFrom"].ToString() + "\"";
                                         specialsJSON = specialsJSON + ",\"dateTo\":\"" + dr["dateTo"].ToString() + "\"";
                                         specialsJSON = specialsJSON + ",\"customerGroupId\":\"" + dr["customerGroupId"].ToString() + "\"";
-                                        specialsJSON = specialsJSON + ",\"customerGroupName\":\"" + ElneRio.HttpTools.ToJsonString(dr["customerGroupName"].ToString()) + "\"";
+                                        specialsJSON = specialsJSON + ",\"customerGroupName\":\"" + HttpTools.ToJsonString(dr["customerGroupName"].ToString()) + "\"";
                                         specialsJSON = specialsJSON + ",\"customerId\":\"" + dr["shopCustomerId"].ToString() + "\"";
                                         specialsJSON += "},";
                                     }
@@ -686,7 +685,7 @@ namespace Taltanor.PluginPrestaShop {
                             } else {
                                 specialsJSON = "[]";
                             }
-                            paramSb.Append("&data[" + iStr + "][specialsJSON]=" + ElneRio.HttpTools.ToUrlEncode(ElneRio.HttpTools.ToBase64(specialsJSON)) ?? "");
+                            paramSb.Append("&data[" + iStr + "][specialsJSON]=" + HttpTools.ToUrlEncode(HttpTools.ToBase64(specialsJSON)) ?? "");
                         }
 
                         pricesCount = 0;
@@ -748,8 +747,8 @@ namespace Taltanor.PluginPrestaShop {
                         if (ElneRio.Parameters.ExportProductWithVariations) {
                             if (ElneRio.Parameters.ExportProductVariationsMethod == 1) {
                                 foreach (KeyValuePair<string, string> pair in variationList) {
-                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeName]=" + ElneRio.HttpTools.ToUrlEncode(pair.Key.Trim()));
-                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeValue]=" + ElneRio.HttpTools.ToUrlEncode(pair.Value.Trim()));
+                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeName]=" + HttpTools.ToUrlEncode(pair.Key.Trim()));
+                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeValue]=" + HttpTools.ToUrlEncode(pair.Value.Trim()));
                                     attrCount++;
                                 }
                             } else {
@@ -771,8 +770,8 @@ namespace Taltanor.PluginPrestaShop {
                                         attrName = attrValue.Substring(0, attrValue.IndexOf(":")).Trim();
                                         attrValue = attrValue.Substring(attrValue.IndexOf(":") + 1).Trim();
                                     }
-                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeName]=" + ElneRio.HttpTools.ToUrlEncode(attrName.Trim()));
-                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeValue]=" + ElneRio.HttpTools.ToUrlEncode(attrValue.Trim()));
+                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeName]=" + HttpTools.ToUrlEncode(attrName.Trim()));
+                                    paramSb.Append("&data[" + iStr + "][attributes][" + attrCount.ToString() + "][attributeValue]=" + HttpTools.ToUrlEncode(attrValue.Trim()));
                                     attrCount++;
                                 }
                                 dr.Close();
@@ -807,8 +806,8 @@ namespace Taltanor.PluginPrestaShop {
                                             attrName = attrValue.Substring(0, attrValue.IndexOf(":")).Trim();
                                             attrValue = attrValue.Substring(attrValue.IndexOf(":") + 1).Trim();
                                         }
-                                        paramSb.Append("&data[" + iStr + "][features][" + featureCount.ToString() + "][name]=" + ElneRio.HttpTools.UrlEncode(attrName.Trim()));
-                                        paramSb.Append("&data[" + iStr + "][features][" + featureCount.ToString() + "][value]=" + ElneRio.HttpTools.UrlEncode(attrValue.Trim()));
+                                        paramSb.Append("&data[" + iStr + "][features][" + featureCount.ToString() + "][name]=" + HttpTools.UrlEncode(attrName.Trim()));
+                                        paramSb.Append("&data[" + iStr + "][features][" + featureCount.ToString() + "][value]=" + HttpTools.UrlEncode(attrValue.Trim()));
                                         featureCount++;
                                     }
                                 }
@@ -831,9 +830,9 @@ namespace Taltanor.PluginPrestaShop {
 
                                 // Translations are keyed by language code. Rows with the same code
                                 // overwrite each other in the posted form.
-                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][name]=" + ElneRio.HttpTools.ToUrlEncode(dr["name"].ToString()));
-                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][short]=" + ElneRio.HttpTools.ToUrlEncode(dr["short"].ToString()));
-                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][long]=" + ElneRio.HttpTools.ToUrlEncode(dr["long"].ToString()));
+                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][name]=" + HttpTools.ToUrlEncode(dr["name"].ToString()));
+                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][short]=" + HttpTools.ToUrlEncode(dr["short"].ToString()));
+                                paramSb.Append("&data[" + iStr + "][lang][" + dr["lang"].ToString() + "][long]=" + HttpTools.ToUrlEncode(dr["long"].ToString()));
                             }
                             dr.Close();
                             dr.Dispose();
@@ -852,14 +851,14 @@ namespace Taltanor.PluginPrestaShop {
                                 customJSON = customJSON + "{\"id\":\"" + dr["id"].ToString() + "\"";
                                 customJSON = customJSON + ",\"type\":\"" + dr["type"].ToString() + "\"";
                                 customJSON = customJSON + ",\"name\":\"" + dr["name"].ToString() + "\"";
-                                customJSON = customJSON + ",\"value\":\"" + ElneRio.HttpTools.ToJsonString(dr["value"].ToString()) + "\"";
+                                customJSON = customJSON + ",\"value\":\"" + HttpTools.ToJsonString(dr["value"].ToString()) + "\"";
                                 customJSON += "},";
                             }
                             // The custom section is posted only when at least one row exists,
                             // encoded the same way as the specials.
                             if (customJSON.Length > 0) {
                                 customJSON = "[" + customJSON.Substring(0, customJSON.Length - 1) + "]";
-                                paramSb.Append("&data[" + iStr + "][custom]=" + ElneRio.HttpTools.ToUrlEncode(ElneRio.HttpTools.ToBase64(customJSON)) ?? "");
+                                paramSb.Append("&data[" + iStr + "][custom]=" + HttpTools.ToUrlEncode(HttpTools.ToBase64(customJSON)) ?? "");
                             }
 
                             dr.Close();

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Xml;
 using System.Text;
 using Taltanor.Http;
-using Taltanor.Xml;
 using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;

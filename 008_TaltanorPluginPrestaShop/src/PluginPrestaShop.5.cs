@@ -180,7 +180,7 @@ namespace Taltanor.PluginPrestaShop
                         return false;
                     }
                     bSuccess = true;
-                    var resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
+                    XmlNode resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
                     // The missed and error totals are read but never reported. Only the item and
                     // updated counts reach Komunikaty.
                     var totalItems = FXDR.ReadInt("totalItems", ref resultNode);
@@ -422,7 +422,7 @@ namespace Taltanor.PluginPrestaShop
                         return false;
                     }
                     bSuccess = true;
-                    var resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
+                    XmlNode resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
                     var totalItems = FXDR.ReadInt("totalItems", ref resultNode);
                     var totalUpdated = FXDR.ReadInt("totalUpdated", ref resultNode);
                     var totalMissed = FXDR.ReadInt("totalMissed", ref resultNode);
@@ -713,7 +713,7 @@ namespace Taltanor.PluginPrestaShop
                         return false;
                     }
                     bSuccess = true;
-                    var resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
+                    XmlNode resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
                     var totalItems = FXDR.ReadInt("totalItems", ref resultNode);
                     var totalUpdated = FXDR.ReadInt("totalUpdated", ref resultNode);
                     var totalMissed = FXDR.ReadInt("totalMissed", ref resultNode);
