@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using ElneRio;
+using Taltanor.PluginPrestaShop;
+using Taltanor.Startup;
+using Xunit;
+
+namespace Tests.Startup
+{
+    public class StartUpTests
+    {
+        private static string DataPath(string programName)
+        {
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + programName;
+        }
+
+        [Fact]
+        public void FreshFolderWithHiddenDialogsWritesTheEncryptedTemplateAndFails()
+        {
+            string name = "Tests-" + Guid.NewGuid().ToString("N");
+            StartUp startup = new StartUp("WFMAG", name, 10206, true);
+
+            Assert.False(startup.Configure());
+            string config = File.ReadAllText(DataPath(name) + "/Config.cfg").TrimEnd();
+            Assert.DoesNotContain("<Configuration>", config);
+            Assert.Contains("<Initialized>false</Initialized>", Crypto.DecryptString(config));
+            Directory.Delete(DataPath(name), true);
+        }
+
+        [Fact]
+        public void InitializedConfigGivesItsConnectionStringAndCompany()
+        {
+            string name = "Tests-" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(DataPath(name));
+            Crypto.EncryptToFile(DataPath(name) + "/Config.cfg",
+                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Configuration><ProgramName>" + name + "</ProgramName>" +
+                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>srv</DataSource>" +
+                "<AuthenticationMode>SQL</AuthenticationMode><SQLUser>u</SQLUser><SQLPassword>p</SQLPassword>" +
+                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>3</CompanyId></Configuration>");
+            StartUp startup = new StartUp("WFMAG", name, 10206, true);
+
+            Assert.True(startup.Configure());
+            Assert.Equal("Data Source=srv;Initial Catalog=db;Persist Security Info=True;User ID=u;Password=p;Connect Timeout=0", startup.GetConnectionString());
+            Assert.Equal(3, startup.GetCompanyId());
+            Directory.Delete(DataPath(name), true);
+        }
+
+        [Fact]
+        public void LicenceIsRefusedWithTheReasonInBledy()
+        {
+            ProgramInfo.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
+            Assert.False(LicenseCheck.CheckLicense(false));
+            Assert.NotEqual("", LicenseCheck.Bledy);
+        }
+
+        [Fact]
+        public void ScriptLoaderFailsOnAMissingFileAndKeepsTheError()
+        {
+            Assert.False(SqlScriptLoader.LoadFile("Data Source=127.0.0.1,1;Connect Timeout=1", "/nonexistent/Install.sql", false));
+            Assert.NotEqual("", SqlScriptLoader.GetErrors());
+        }
+
+        [Fact]
+        public void ShopTextIsReadWhateverTheDecimalSeparator()
+        {
+            Assert.Equal(12.5m, FConvert.ToDecimal("12,5"));
+            Assert.Equal(12.5m, FConvert.ToDecimal("12.5"));
+            Assert.Equal(new DateTime(2018, 5, 25, 13, 4, 5), FConvert.ToDateTime("2018-05-25 13:04:05"));
+            Assert.True(FConvert.ToBit("1"));
+            Assert.False(FConvert.ToBit("0"));
+            Assert.Equal(-3, FConvert.ToInt32("-3"));
+        }
+
+        [Fact]
+        public void Md5IsLowercaseHex()
+        {
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Md5.Hash("abc"));
+        }
+    }
+}
