@@ -22,8 +22,8 @@ namespace Taltanor.Http
         /// </summary>
         static private int ConnectionTimeout = 180;
         /// <summary>
-        /// Holds the last failure text. Most public entry points reset it to empty, but the
-        /// TaltanorApi* wrappers do not.
+        /// Holds the last failure text. Most public entry points and TaltanorApiDoRequest reset it
+        /// to empty.
         /// </summary>
         static private string errorMessage = "";
         static private string HttRequestHeaderUserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;) like Gecko";
@@ -217,6 +217,7 @@ namespace Taltanor.Http
         /// </summary>
         private static string TaltanorApiDoRequest(string adres, string apiKey, string method, string paramsString = "", int timeout = 30, int requestType = 0, string postData = "")
         {
+            errorMessage = "";
             System.Net.ServicePointManager.Expect100Continue = false;
             // SecurityProtocol is process-wide in ServicePointManager. Setting it here changes
             // every later HTTPS connection in the application, not only this call.
@@ -310,10 +311,7 @@ namespace Taltanor.Http
                     using (Stream responseErr = we.Response.GetResponseStream())
                     using (StreamReader response = new StreamReader(responseErr))
                     {
-                        // Unlike the other handlers, this appends to errorMessage instead of
-                        // replacing it. TaltanorApiDoRequest never clears it first, so text from
-                        // earlier failures stays in front of the server's error body and the
-                        // exception message.
+                        // The server's error body comes in front of the exception message.
                         errorMessage += response.ReadToEnd();
                     }
                 }

@@ -183,16 +183,16 @@ namespace Taltanor.ImageTools
 
             if (newWidth > 0 && newHeight == 0)
             {
-                newHeight = ((int)((double)newWidth * h1 / w1) * h1);
+                newHeight = (int)((double)newWidth * h1 / w1);
 
                 h2 = newHeight;
             }
 
             if (newHeight > 0 && newWidth == 0)
             {
-                newWidth = ((int)((double)newHeight * w1 / h1) * w1);
+                newWidth = (int)((double)newHeight * w1 / h1);
 
-                h2 = newHeight;
+                w2 = newWidth;
             }
 
             if (resizeMode == ResizeModeStretchToSize)

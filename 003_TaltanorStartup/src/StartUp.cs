@@ -574,7 +574,7 @@ namespace Taltanor.Startup
 
                             // After an upgrade the user only confirms existing settings. On a
                             // fresh config the user sets them up from scratch.
-                            if (ConfigProgramVersion != ProgramVersion)
+                            if (ConfigInitialized && ConfigProgramVersion != ProgramVersion)
                             {
                                 message += ".\nZatwierdź ustawienie połączenia.";
                             }

@@ -285,10 +285,8 @@ namespace Taltanor.Startup
 				// If the saved name is no longer in the list, nothing gets selected.
 				this.cbInitialCatalog.SelectedItem = selectedDBName;
 			}
-			else
+			else if (this.cbInitialCatalog.Items.Count > 0)
 			{
-				// Throws when no database qualifies, because index 0 does not exist in an empty
-				// list. The connections stay open when this happens.
 				this.cbInitialCatalog.SelectedIndex = 0;
 			}
 			sqlConnection.Close();

@@ -217,16 +217,15 @@ namespace PluginOrderAutoExecution
                                     string productCode = reader2["productCode"].ToString();
                                     int itemId = Convert.ToInt32(reader2["itemId"]);
 
-                                    // The first warehouse offering an item reserves its full "get"
-                                    // amount. That item's "needed" value from that first row is
-                                    // stored, and later warehouses are capped at that stored
-                                    // value. For example, if needed is 10 and the first warehouse
-                                    // gets 4, quant is 4. If a second warehouse then gets 12,
-                                    // quant is 10, because the stored value is never reduced.
+                                    // That item's "needed" value from the first row is stored and
+                                    // reduced by each reservation, so later warehouses are capped
+                                    // at what is still missing. For example, if needed is 10 and
+                                    // the first warehouse gets 4, quant is 4. If a second
+                                    // warehouse then gets 12, quant is 6.
                                     if (!summedProductQuantities.ContainsKey(itemId))
                                     {
                                         summedProductQuantities.Add(itemId,needed);
-                                        quant = get;
+                                        quant = Math.Min(get, needed);
                                     }
                                     else
                                     {
@@ -240,6 +239,7 @@ namespace PluginOrderAutoExecution
                                             quant = get;
                                         }
                                     }
+                                    summedProductQuantities[itemId] = needed - quant;
 
                                     cmdGetPrice.Parameters["@itemId"].Value = itemId;
                                     cmdGetDiscount.Parameters["@itemId"].Value = itemId;

@@ -42,12 +42,12 @@ namespace Taltanor.PluginPrestaShop
             // replacements would be doubled again.
             text = text.Replace("\\", "\\\\");
             text = text.Replace("\"", "\\\"");
-            text = text.Replace("\r", "\\\\r");
-            text = text.Replace("\n", "\\\\n");
-            text = text.Replace("\t", "\\\\t");
-            text = text.Replace("\b", "\\\\b");
-            text = text.Replace("\f", "\\\\f");
-            text = text.Replace("\v", "\\\\v");
+            text = text.Replace("\r", "\\r");
+            text = text.Replace("\n", "\\n");
+            text = text.Replace("\t", "\\t");
+            text = text.Replace("\b", "\\b");
+            text = text.Replace("\f", "\\f");
+            text = text.Replace("\v", "\\u000b");
             return text;
         }
 

@@ -273,8 +273,7 @@ namespace Taltanor.PluginPrestaShop
                 // accepts.
                 cmd.Parameters["@cu_DateAdd"].Value = dateAdd; //28
                 cmd.Parameters["@cu_DateModify"].Value = dateModify; //29
-                // The procedure is given an empty row GUID, not the guid read from the API.
-                cmd.Parameters["@cu_RowGUID"].Value = ""; //30
+                cmd.Parameters["@cu_RowGUID"].Value = this.guid; //30
                 // This is the local time on the machine running the plugin, not UTC.
                 cmd.Parameters["@cu_TimeStamp"].Value = DateTime.Now;//31
                 cmd.ExecuteNonQuery();

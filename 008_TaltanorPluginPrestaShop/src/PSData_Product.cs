@@ -255,9 +255,7 @@ namespace Taltanor.PluginPrestaShop
                     dateModify = FXDR.ReadDateTime("dateModify", ref xmlNode);
                     url = FXDR.ReadString("url", ref xmlNode);
                     name = FXDR.ReadString("name", ref xmlNode);
-                    // The short description is taken from the descriptionShortPlain node, not from
-                    // descriptionShort, and it is base64-decoded just like the long description.
-                    descriptionShort = FXDR.ReadBase64String("descriptionShortPlain", ref xmlNode);
+                    descriptionShort = FXDR.ReadBase64String("descriptionShort", ref xmlNode);
                     descriptionLong = FXDR.ReadBase64String("descriptionLong", ref xmlNode);
                     mainImagePath = FXDR.ReadString("mainImagePath", ref xmlNode);
                     mainImageId = FXDR.ReadInt("mainImageId", ref xmlNode);
@@ -373,9 +371,7 @@ namespace Taltanor.PluginPrestaShop
             sqlCommand_insert.Parameters.Add("@pr_sourceId", System.Data.SqlDbType.Int);
             sqlCommand_insert.Parameters.Add("@pr_shopId", System.Data.SqlDbType.Int);
             sqlCommand_insert.Parameters.Add("@pr_productId", System.Data.SqlDbType.Int);
-            // The int type is sent as Bit, so any non-zero value is stored as 1. Example: type 2
-            // is stored as 1.
-            sqlCommand_insert.Parameters.Add("@pr_type", System.Data.SqlDbType.Bit);
+            sqlCommand_insert.Parameters.Add("@pr_type", System.Data.SqlDbType.Int);
             // Sized varchar parameters cut longer strings to the declared size on send, instead of
             // failing. Example: a 40-character product code is stored as its first 32 characters.
             sqlCommand_insert.Parameters.Add("@pr_productCode", System.Data.SqlDbType.VarChar, 32);
@@ -492,7 +488,7 @@ namespace Taltanor.PluginPrestaShop
             sqlCommand_productVariations_insert.Parameters.Add("@pv_shopId", System.Data.SqlDbType.Int);
             sqlCommand_productVariations_insert.Parameters.Add("@pv_productVariationId", System.Data.SqlDbType.Int);
             sqlCommand_productVariations_insert.Parameters.Add("@pv_productId", System.Data.SqlDbType.Int);
-            sqlCommand_productVariations_insert.Parameters.Add("@pv_type", System.Data.SqlDbType.Bit);
+            sqlCommand_productVariations_insert.Parameters.Add("@pv_type", System.Data.SqlDbType.Int);
             sqlCommand_productVariations_insert.Parameters.Add("@pv_productCode", System.Data.SqlDbType.VarChar, 32);
             sqlCommand_productVariations_insert.Parameters.Add("@pv_producerCode", System.Data.SqlDbType.VarChar, 32);
             sqlCommand_productVariations_insert.Parameters.Add("@pv_supplierCode", System.Data.SqlDbType.VarChar, 32);

@@ -482,7 +482,7 @@ namespace Taltanor.PluginPrestaShop {
                             buyPriceNet = buyPriceNet * unitRatio;
                             buyPriceGros = buyPriceGros * unitRatio;
                             stock = stock / unitRatio;
-                            weight = Convert.ToDecimal(dr1["weight"]) * unitRatio;
+                            weight = weight * unitRatio;
                         }
 
 

@@ -509,7 +509,7 @@ namespace Taltanor.PluginPrestaShop
                         insCategoryCommand.Parameters["@ca_ImageId"].Value = FXDR.ReadInt("imageId", ref category);
                         insCategoryCommand.Parameters["@ca_ImagePath"].Value = FXDR.ReadString("imagePath", ref category);
                         insCategoryCommand.Parameters["@ca_SortOrder"].Value = FXDR.ReadInt("sortOrder", ref category);
-                        insCategoryCommand.Parameters["@ca_ForeignKey1"].Value = FXDR.ReadInt("foreignKey", ref category);
+                        insCategoryCommand.Parameters["@ca_ForeignKey1"].Value = FXDR.ReadInt("foreignKey1", ref category);
                         insCategoryCommand.Parameters["@ca_Flag1"].Value = FXDR.ReadBit("flag1", ref category);
                         insCategoryCommand.Parameters["@ca_Attribute1"].Value = FXDR.ReadString("attribute1", ref category);
 
@@ -534,7 +534,7 @@ namespace Taltanor.PluginPrestaShop
                     cmdProcess.Parameters.Add("@companyId", System.Data.SqlDbType.Int);
 
                     cmdProcessCount.Parameters["@sourceId"].Value = SourceId;
-                    cmdProcessCount.Parameters["@warehouseId"].Value = SourceId;
+                    cmdProcessCount.Parameters["@warehouseId"].Value = ElneRio.Parameters.DocumentWarehouseId;
                     int count = Convert.ToInt32(cmdProcessCount.ExecuteScalar());
 
                     // The retry budget allows two passes for each started block of 100 pending

@@ -108,9 +108,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 TotalTasks = 1;
 
-                // A true result from manual account export is returned as failure, and a false
-                // result falls through and returns true.
-                if (EksportujKontaKlientowRecznie() == true)
+                if (EksportujKontaKlientowRecznie() == false)
                     return false;
             }
 
@@ -485,10 +483,8 @@ namespace Taltanor.PluginPrestaShop
                                 throw new Exception("Wystąpił błąd podczas zapisu klienta ID: " + doc.CustomerId + "\r\n" + err);
                             }
 
-                            // The customer watermark advances by modification date although the
-                            // list is filtered by dateAdd.
-                            if (doc.DateModify > docDate)
-                                docDate = doc.DateModify;
+                            if (doc.DateAdd > docDate)
+                                docDate = doc.DateAdd;
                         }
                         else
                         {

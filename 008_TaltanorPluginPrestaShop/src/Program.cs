@@ -212,7 +212,7 @@ namespace Taltanor.PluginPrestaShop
 
                                 sbPost.Append("data[sourceId]="+PluginPrestaShop.SourceId.ToString());
 
-                                sbPost.Append("&data[binaryId]="+documentId.ToString());
+                                sbPost.Append("&data[binaryId]="+objectId.ToString());
                                 sbPost.Append("&data[documentId]=" + documentId.ToString());
                                 sbPost.Append("&data[type]=0");
                         
@@ -245,12 +245,8 @@ namespace Taltanor.PluginPrestaShop
                                     {
                                         isLast = 0;
 
-                                        // The +1 is always added, so a length that is an exact
-                                        // multiple of PartSize yields a trailing empty part, e.g.
-                                        // 262144 characters give three parts, the third with an
-                                        // empty binary value; the position check below keeps
-                                        // Substring in range for it.
-                                        int totalParts = (binaryString.Length / PartSize) + 1;
+                                        int totalParts = (binaryString.Length + PartSize - 1) / PartSize;
+                                        string header = sbPost.ToString();
 
                                         int position = 0;
 
@@ -279,10 +275,7 @@ namespace Taltanor.PluginPrestaShop
                                                 binaryStringToSend = binaryString.Substring(position, count);
                                             }
 
-                                            // sbPost is not reset between parts, so every later
-                                            // request carries the header fields and all earlier
-                                            // parts' fields again, and the string grows with each
-                                            // part.
+                                            sbPost = new StringBuilder(header);
                                             sbPost.Append("&data[binary]=");
                                             sbPost.Append(HttpUtility.UrlEncode(binaryStringToSend));
                                             sbPost.Append("&data[part]=" + x.ToString());
@@ -442,8 +435,6 @@ namespace Taltanor.PluginPrestaShop
                                 conn2.Open();
                             }
 
-                            // For removal the remote binary is identified by objectId, while
-                            // uploads send documentId as binaryId.
                             sbPost = new StringBuilder();
 
                        

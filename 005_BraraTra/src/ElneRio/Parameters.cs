@@ -1251,7 +1251,7 @@ namespace ElneRio
 			{
 				return limitProductImportExport; 
 			}
-			// Values outside 1 to 1000 fall back to 25 in memory. For example, 0 or 5000 give 25,
+			// Values outside 1 to 1000 fall back to 25. For example, 0 or 5000 give 25,
 			// and 1000 is kept.
 			set
 			{
@@ -1263,8 +1263,7 @@ namespace ElneRio
 				{
 					limitProductImportExport = value;
 				}
-				// The saved text comes from the argument, not from the field set above.
-				ParameterSave(0, "paLimitProductImportExport", Convert.ToInt32(value).ToString(), " ");
+				ParameterSave(0, "paLimitProductImportExport", limitProductImportExport.ToString(), " ");
 			}
 		}
 
@@ -1287,7 +1286,7 @@ namespace ElneRio
                 {
                     limitProductUpdate = value;
                 }
-                ParameterSave(0, "paLimitProductUpdate", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paLimitProductUpdate", limitProductUpdate.ToString(), " ");
             }
         }
 
@@ -1309,7 +1308,7 @@ namespace ElneRio
 				{
 					limitOrderImport = value;
 				}
-				ParameterSave(0, "paLimitOrderImport", Convert.ToInt32(value).ToString(), " ");
+				ParameterSave(0, "paLimitOrderImport", limitOrderImport.ToString(), " ");
 			}
 		}
 

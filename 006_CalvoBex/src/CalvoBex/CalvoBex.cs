@@ -375,7 +375,7 @@ namespace CalvoBex
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            ServiceName = "CalvoBex Presta-WFMAG";
+            ServiceName = ElneRio.ProgramInfo.ServiceName;
         }
     }
 }
