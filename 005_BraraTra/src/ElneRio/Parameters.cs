@@ -64,7 +64,7 @@ namespace ElneRio
         private static int shopConnectionTimeOut = 120;				//paShopConnectionTimeOut
 		private static int sqlConnectionTimeOut = 300;				//paSqlConnectionTimeOut
 		/// <summary>
-		/// These are the batch-size limits. The setters keep them within 1 to 1000 in memory, but a
+		/// These are the batch-size limits. The setters keep them within 1 to 1000, but a
 		/// value loaded from the table is taken as stored.
 		/// </summary>
 		private static int limitProductImportExport = 10;			//paLimitProductImportExport
