@@ -225,7 +225,7 @@ namespace Taltanor.PluginOrderAutoExecution
                                     if (!summedProductQuantities.ContainsKey(itemId))
                                     {
                                         summedProductQuantities.Add(itemId,needed);
-                                        quant = Math.Min(get, needed);
+                                        quant = get;
                                     }
                                     else
                                     {
