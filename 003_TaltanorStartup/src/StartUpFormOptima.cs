@@ -73,7 +73,8 @@ namespace Taltanor.Startup
 
         /// <summary>
         /// Pushes the stored settings into the controls, then lists databases with both catalogs
-        /// preselected. Runs from Load, so a connection failure here surfaces from Load.
+        /// preselected. A server that does not answer is reported and the form still opens, so
+        /// the user can correct it.
         /// </summary>
         private void FillForm()
         {
@@ -94,7 +95,7 @@ namespace Taltanor.Startup
 
             SetFieldsVisibility();
 
-            GetDatabases(InitialCatalog, InitialCatalog2);
+            ListDatabases(InitialCatalog, InitialCatalog2);
         }
 
         /// <summary>
@@ -153,11 +154,19 @@ namespace Taltanor.Startup
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
+            ListDatabases();
+        }
+
+        /// <summary>
+        /// Lists the databases and reports a failure in a message instead of throwing.
+        /// </summary>
+        private void ListDatabases(string selectedDBName = "", string selectedDBName2 = "")
+        {
             this.Cursor = Cursors.WaitCursor;
 
             try
             {
-                GetDatabases();
+                GetDatabases(selectedDBName, selectedDBName2);
             }
             catch (SqlException exSql)
             {

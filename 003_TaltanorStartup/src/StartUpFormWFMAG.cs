@@ -75,7 +75,8 @@ namespace Taltanor.Startup
 
         /// <summary>
         /// Pushes the stored settings into the controls, then lists databases with InitialCatalog
-        /// preselected. Runs from Load, so a connection failure here surfaces from Load.
+        /// preselected. A server that does not answer is reported and the form still opens, so
+        /// the user can correct it.
         /// </summary>
         private void FillForm()
         {
@@ -96,7 +97,7 @@ namespace Taltanor.Startup
 
             SetFieldsVisibility();
 
-            GetDatabases(InitialCatalog);
+            ListDatabases(InitialCatalog);
         }
 
         /// <summary>
@@ -163,11 +164,19 @@ namespace Taltanor.Startup
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
+            ListDatabases();
+        }
+
+        /// <summary>
+        /// Lists the databases and reports a failure in a message instead of throwing.
+        /// </summary>
+        private void ListDatabases(string selectedDBName = "")
+        {
             this.Cursor = Cursors.WaitCursor;
 
             try
             {
-                GetDatabases();
+                GetDatabases(selectedDBName);
             }
             catch (SqlException exSql)
             {
