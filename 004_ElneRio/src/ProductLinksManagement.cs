@@ -243,7 +243,7 @@ namespace ElneRio
         /// </summary>
         private bool RemoveProductLink(int productId, int productVariationId, bool noRefresh = false)
         {
-            if (PluginPrestaShop.RemoveProductLink(productId, productVariationId))
+            if (PluginPrestaShop.RemoveProductLink(productId, productVariationId, 0))
             {
                 if (!noRefresh)
                 {
