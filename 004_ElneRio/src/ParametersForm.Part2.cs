@@ -547,7 +547,7 @@ namespace ElneRio
             this.pnStockParams.Controls.Add(this.nbStockAdjustmentValue);
             this.pnStockParams.Location = new System.Drawing.Point(0, 50);
             this.pnStockParams.Name = "pnStockParams";
-            this.pnStockParams.Size = new System.Drawing.Size(365, 254);
+            this.pnStockParams.Size = new System.Drawing.Size(365, 250);
             this.pnStockParams.TabIndex = 2;
             // 
             // dgvWarehouseList
@@ -618,7 +618,7 @@ namespace ElneRio
             this.activeDataGridViewCheckBoxColumn.DataPropertyName = "active";
             this.activeDataGridViewCheckBoxColumn.HeaderText = "Synchronizuj";
             this.activeDataGridViewCheckBoxColumn.Name = "activeDataGridViewCheckBoxColumn";
-            this.activeDataGridViewCheckBoxColumn.Width = 75;
+            this.activeDataGridViewCheckBoxColumn.Width = 80;
             // 
             // itemIdDataGridViewTextBoxColumn
             // 
@@ -791,7 +791,7 @@ namespace ElneRio
             this.pnPriceParams.Controls.Add(this.chPriceSynchronizeAdditionalPrices);
             this.pnPriceParams.Location = new System.Drawing.Point(0, 92);
             this.pnPriceParams.Name = "pnPriceParams";
-            this.pnPriceParams.Size = new System.Drawing.Size(365, 212);
+            this.pnPriceParams.Size = new System.Drawing.Size(365, 208);
             this.pnPriceParams.TabIndex = 4;
             // 
             // cbSpecialPriceLevelId
@@ -1035,7 +1035,7 @@ namespace ElneRio
             this.pnProductExportOptions.Controls.Add(this.chExportProductsAsActive);
             this.pnProductExportOptions.Location = new System.Drawing.Point(0, 26);
             this.pnProductExportOptions.Name = "pnProductExportOptions";
-            this.pnProductExportOptions.Size = new System.Drawing.Size(365, 278);
+            this.pnProductExportOptions.Size = new System.Drawing.Size(365, 274);
             this.pnProductExportOptions.TabIndex = 2;
             // 
             // cbExportProductProducerCodeField

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElneRio;
+using Xunit;
+
+namespace Tests.ElneRioForms
+{
+    public class ParametersFormTests
+    {
+        private const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
+
+        /// <summary>
+        /// Shows the form modally on an STA thread; a timer reads and closes every message box and
+        /// then closes the form.
+        /// </summary>
+        private static List<string> ShowAndClose(Func<Form> create, Action<Form> afterClose)
+        {
+            List<string> messages = new List<string>();
+            Exception failure = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    Form form = create();
+                    int ticks = 0;
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            if (text != null)
+                            {
+                                messages.Add((string)text.GetValue(open));
+                                open.Close();
+                                return;
+                            }
+                        }
+                        if (++ticks > 2) form.Close();
+                    };
+                    timer.Start();
+                    form.ShowDialog();
+                    timer.Stop();
+                    afterClose(form);
+                    form.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            if (failure != null) throw new Exception("UI thread failed", failure);
+            return messages;
+        }
+
+        [Fact]
+        public void ParametersFormWithoutDatabaseReportsTheLoadErrorAndStaysUninitialized()
+        {
+            bool initialized = true;
+            List<string> messages = ShowAndClose(
+                () => new ParametersForm(NoServer, 1, 1, false),
+                form => initialized = (bool)typeof(ParametersForm).GetField("Initialized", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+
+            Assert.Single(messages);
+            Assert.StartsWith("Błąd wczytywania parametrów.", messages[0]);
+            Assert.False(initialized);
+        }
+
+        [Fact]
+        public void ProductLinksManagementWithoutDatabaseOpensAndPassesTheSqlErrorOn()
+        {
+            List<Exception> errors = new List<Exception>();
+            ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += handler;
+            try
+            {
+                ShowAndClose(() => new ProductLinksManagement(NoServer, 1), form => { });
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+
+            // Its Load has no catch of its own: the application's thread-exception handler gets it.
+            Assert.IsType<SqlException>(Assert.Single(errors));
+        }
+
+        [Fact]
+        public void EveryParametersControlIsPlacedInsideItsParentWithoutOverlap()
+        {
+            ParametersForm form = new ParametersForm(NoServer, 1, 1, true);
+            TabControl tabs = (TabControl)form.Controls.Find("tabControl1", false).Single();
+            List<string> faults = new List<string>();
+
+            int pages = tabs.TabCount;
+            // The tabs laid out by InitializeComponentPart2.
+            foreach (string page in new[] { "tabKlienci", "tabProdukty", "tabProdukty2", "tabMagazyny", "tabCeny", "tabEksport" })
+            {
+                Check(tabs.TabPages[page], faults);
+            }
+            form.Dispose();
+
+            Assert.Equal(18, pages);
+            Assert.Equal("", string.Join("; ", faults));
+        }
+
+        private static void Check(Control parent, List<string> faults)
+        {
+            List<Control> shown = parent.Controls.Cast<Control>().Where(c => IsShownByDesign(c)).ToList();
+            foreach (Control c in shown)
+            {
+                if (c.Left < 0 || c.Top < 0 || c.Right > parent.ClientSize.Width || c.Bottom > parent.ClientSize.Height)
+                    faults.Add(c.Name + " outside " + parent.Name);
+                foreach (Control other in shown.Where(o => o != c && string.CompareOrdinal(o.Name, c.Name) > 0))
+                    if (Rectangle.Intersect(FixedBounds(c), FixedBounds(other)) != Rectangle.Empty)
+                        faults.Add(c.Name + " overlaps " + other.Name);
+                if (c is Panel || c is GroupBox) Check(c, faults);
+            }
+        }
+
+        // An auto-sized text control is measured with the fonts at hand, so only its designer
+        // height and start are compared.
+        private static Rectangle FixedBounds(Control c)
+        {
+            return c.AutoSize ? new Rectangle(c.Left, c.Top, 1, c.Height - 1) : c.Bounds;
+        }
+
+        private static bool IsShownByDesign(Control c)
+        {
+            MethodInfo getState = typeof(Control).GetMethod("GetState", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null);
+            if (getState != null) return (bool)getState.Invoke(c, new object[] { 2 });
+            return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+        }
+    }
+}
