@@ -12,8 +12,8 @@ namespace ElneRio
         /// the controls.
         /// </summary>
         private bool Initialized = false;
-        // Set by ParametersForm_Load from what the shop and the licence allow; read when a tab is
-        // selected.
+        // Tab availability, set by ParametersForm_Load from what the shop and the licence allow.
+        // The variants tab, whose settings Load and Save always handle, stays available.
         private bool ShowStatusesTab = false;
         private bool ShowPricesTab = false;
         private bool ShowProductVariationsTab = true;
