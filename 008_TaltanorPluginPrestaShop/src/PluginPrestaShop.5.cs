@@ -890,6 +890,7 @@ namespace Taltanor.PluginPrestaShop
                         return 0;
                     }
                 }
+                return -1;
             }
             catch (Exception e)
             {
