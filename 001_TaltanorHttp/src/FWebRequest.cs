@@ -301,6 +301,9 @@ namespace Taltanor.Http
 
                 StreamReader streamReader = new StreamReader(dataStream);
                 string responseFromServer = streamReader.ReadToEnd();
+                // An unclosed response keeps its connection; after two of them every later request
+                // waits until it times out.
+                response.Close();
                 return (responseFromServer);
             }
             catch (WebException we)
