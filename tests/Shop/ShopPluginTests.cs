@@ -43,8 +43,9 @@ namespace Tests.Shop
         {
             Configure(ShopUrl);
 
-            Assert.Equal("Wysłane", PluginPrestaShop.GetOrderStatusList()[4]);
-            Assert.Equal(5, PluginPrestaShop.GetOrderStatusList().Count);
+            var statuses = PluginPrestaShop.GetOrderStatusList();
+            Assert.Equal(5, statuses.Count);
+            Assert.Equal("Wysłane", statuses[4]);
             var priceGroups = PluginPrestaShop.GetPriceGroupList();
             Assert.Equal("Klienci hurtowi", priceGroups[3]);
             Assert.Equal("Cena w walucie: EUR", priceGroups[-2]);
