@@ -32,36 +32,12 @@ namespace ElneRio
         /// </summary>
         private void LoadCategoryList()
         {
-            DataTable dt = new DataTable();
-
-            SqlConnection myConnection = new SqlConnection(ConnectionString);
-            try
-            {
-                myConnection.Open();
-                SqlCommand myCommand = myConnection.CreateCommand();
-                myCommand.CommandType = CommandType.Text;
-                myCommand.CommandText = "SELECT [value] = 0, [display] = '(wszystkie)', [lp] = 0 "
+            if (B2BDocumentRemoveForm.LoadList(cbCategory, ConnectionString, "SELECT [value] = 0, [display] = '(wszystkie)', [lp] = 0 "
                                       + " UNION SELECT [value] = ID_KLASYFIKACJI, [display] = ISNULL(NAZWA,''), [lp] = 1 FROM dbo.KLASYFIKACJA_KONTRAHENTA WHERE ID_FIRMY = @companyId "
-                                      + " ORDER BY [lp], [display] ";
-                myCommand.Parameters.Add("@companyId", SqlDbType.Int);
-                myCommand.Parameters["@companyId"].Value = CompanyId;
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                dt.Load(myReader);
-                myConnection.Close();
-            }
-            catch (Exception ex)
+                                      + " ORDER BY [lp], [display] ", SourceId, CompanyId, "listy klasyfikacji kontrahentów"))
             {
-                if (myConnection.State == ConnectionState.Open)
-                    myConnection.Close();
-                MessageBox.Show("Wystąpił błąd podczas odczytu listy klasyfikacji kontrahentów.\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                cbCategory.SelectedIndex = 0;
             }
-
-            cbCategory.DataSource = dt;
-            cbCategory.DisplayMember = "display";
-            cbCategory.ValueMember = "value";
-            cbCategory.Refresh();
-            cbCategory.SelectedIndex = 0;
         }
 
         private void LoadAttributeList()

@@ -31,22 +31,31 @@ namespace ElneRio
         /// </summary>
         private void LoadCustomerList()
         {
+            LoadList(cbCustomer, ConnectionString, "SELECT DISTINCT [value] = ID_KONTRAHENTA, [display] = ISNULL(NAZWA,'') + ' (' + ISNULL(KOD_KONTRAHENTA,'') + ')' "
+                                      + " FROM dbo.KONTRAHENT INNER JOIN dbo.yfi_ObjectLinks ON ol_SystemObjectId = ID_KONTRAHENTA AND ol_SourceId = @sourceId AND ol_ObjectType = 201 "
+                                      + " WHERE ID_FIRMY = @companyId "
+                                      + " ORDER BY [display] ", SourceId, CompanyId, "listy kontrahentów");
+        }
+
+        /// <summary>
+        /// Wypełnia listę wynikiem zapytania (kolumny value i display) z parametrami @sourceId i @companyId;
+        /// błąd odczytu pokazuje komunikatem i zwraca false. Wspólne dla formularzy B2B.
+        /// </summary>
+        internal static bool LoadList(ComboBox comboBox, string connectionString, string commandText, int sourceId, int companyId, string listName)
+        {
             DataTable dt = new DataTable();
 
-            SqlConnection myConnection = new SqlConnection(ConnectionString);
+            SqlConnection myConnection = new SqlConnection(connectionString);
             try
             {
                 myConnection.Open();
                 SqlCommand myCommand = myConnection.CreateCommand();
                 myCommand.CommandType = CommandType.Text;
-                myCommand.CommandText = "SELECT DISTINCT [value] = ID_KONTRAHENTA, [display] = ISNULL(NAZWA,'') + ' (' + ISNULL(KOD_KONTRAHENTA,'') + ')' "
-                                      + " FROM dbo.KONTRAHENT INNER JOIN dbo.yfi_ObjectLinks ON ol_SystemObjectId = ID_KONTRAHENTA AND ol_SourceId = @sourceId AND ol_ObjectType = 201 "
-                                      + " WHERE ID_FIRMY = @companyId "
-                                      + " ORDER BY [display] ";
+                myCommand.CommandText = commandText;
                 myCommand.Parameters.Add("@sourceId", SqlDbType.Int);
                 myCommand.Parameters.Add("@companyId", SqlDbType.Int);
-                myCommand.Parameters["@sourceId"].Value = SourceId;
-                myCommand.Parameters["@companyId"].Value = CompanyId;
+                myCommand.Parameters["@sourceId"].Value = sourceId;
+                myCommand.Parameters["@companyId"].Value = companyId;
                 SqlDataReader myReader = myCommand.ExecuteReader();
                 dt.Load(myReader);
                 myConnection.Close();
@@ -55,14 +64,15 @@ namespace ElneRio
             {
                 if (myConnection.State == ConnectionState.Open)
                     myConnection.Close();
-                MessageBox.Show("Wystąpił błąd podczas odczytu listy kontrahentów.\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                MessageBox.Show("Wystąpił błąd podczas odczytu " + listName + ".\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
-            cbCustomer.DataSource = dt;
-            cbCustomer.DisplayMember = "display";
-            cbCustomer.ValueMember = "value";
-            cbCustomer.Refresh();
+            comboBox.DataSource = dt;
+            comboBox.DisplayMember = "display";
+            comboBox.ValueMember = "value";
+            comboBox.Refresh();
+            return true;
         }
 
         private void button1_Click(object sender, EventArgs e)

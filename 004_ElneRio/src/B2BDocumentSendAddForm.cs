@@ -37,40 +37,14 @@ namespace ElneRio
         /// </summary>
         private void LoadCustomerList()
         {
-            DataTable dt = new DataTable();
-
-            SqlConnection myConnection = new SqlConnection(ConnectionString);
-            try
-            {
-                myConnection.Open();
-                SqlCommand myCommand = myConnection.CreateCommand();
-                myCommand.CommandType = CommandType.Text;
-                myCommand.CommandText = "SELECT [value] = 0, [display] = '(wszyscy kontrahenci)', [lp] = 0 "
+            if (B2BDocumentRemoveForm.LoadList(cbCustomer, ConnectionString, "SELECT [value] = 0, [display] = '(wszyscy kontrahenci)', [lp] = 0 "
                                       + " UNION SELECT [value] = ID_KONTRAHENTA, [display] = ISNULL(NAZWA,'') + ' (' + ISNULL(KOD_KONTRAHENTA,'') + ')', [lp] = 1 "
                                       + " FROM dbo.KONTRAHENT INNER JOIN dbo.yfi_ObjectLinks ON ol_SystemObjectId = ID_KONTRAHENTA AND ol_SourceId = @sourceId AND ol_ObjectType = 201 "
                                       + " WHERE ID_FIRMY = @companyId "
-                                      + " ORDER BY [lp], [display] ";
-                myCommand.Parameters.Add("@sourceId", SqlDbType.Int);
-                myCommand.Parameters.Add("@companyId", SqlDbType.Int);
-                myCommand.Parameters["@sourceId"].Value = SourceId;
-                myCommand.Parameters["@companyId"].Value = CompanyId;
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                dt.Load(myReader);
-                myConnection.Close();
-            }
-            catch (Exception ex)
+                                      + " ORDER BY [lp], [display] ", SourceId, CompanyId, "listy kontrahentów"))
             {
-                if (myConnection.State == ConnectionState.Open)
-                    myConnection.Close();
-                MessageBox.Show("Wystąpił błąd podczas odczytu listy kontrahentów.\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                cbCustomer.SelectedIndex = 0;
             }
-
-            cbCustomer.DataSource = dt;
-            cbCustomer.DisplayMember = "display";
-            cbCustomer.ValueMember = "value";
-            cbCustomer.Refresh();
-            cbCustomer.SelectedIndex = 0;
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -18,16 +18,24 @@ namespace ElneRio
 
         private void btExecute_Click(object sender, EventArgs e)
         {
+            Execute(ConnectionString, tbQuery.Text, dgvResult, lbResult);
+        }
+
+        /// <summary>
+        /// Runs the query as it stands and shows its rows in the grid, or the error (also for RemoteSqlForm).
+        /// </summary>
+        internal static void Execute(string connectionString, string query, DataGridView dgvResult, Label lbResult)
+        {
             Cursor.Current = Cursors.WaitCursor;
             DataTable dt = new DataTable();
-            SqlConnection sqlConnection = new SqlConnection(ConnectionString);
+            SqlConnection sqlConnection = new SqlConnection(connectionString);
             try
             {
                 // Zapytanie wykonywane jest w bazie danych w takiej postaci, w jakiej zostało wpisane
                 sqlConnection.Open();
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
                 sqlCommand.CommandType = CommandType.Text;
-                sqlCommand.CommandText = tbQuery.Text;
+                sqlCommand.CommandText = query;
                 SqlDataReader sqlReader = sqlCommand.ExecuteReader();
                 dt.Load(sqlReader);
                 sqlReader.Close();
