@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.CalvoBex
 {
@@ -20,7 +21,7 @@ namespace Tests.CalvoBex
         {
             string dir = Path.Combine(Path.GetTempPath(), "eventlog-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + dir);
-            string configDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + ElneRio.ProgramInfo.ProgramName;
+            string configDir = DataPath(ElneRio.ProgramInfo.ProgramName);
             if (Directory.Exists(configDir))
             {
                 Directory.Delete(configDir, true);

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using ElneRio;
 using Microsoft.Win32;
@@ -14,73 +9,12 @@ using ServiceControllerExtended;
 using Taltanor.PluginPrestaShop;
 using Taltanor.Startup;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Dialogs
 {
     public class DialogsTests
     {
-        private const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
-
-        // Runs the action and closes every message box it opens, returning "caption: text" of each.
-        private static List<string> Answering(Action action)
-        {
-            List<string> shown = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                {
-                    Form box = Application.OpenForms[i];
-                    if (box.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(box.Text + ": " + text.GetValue(box));
-                        box.Close();
-                    }
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            timer.Dispose();
-            return shown;
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        // Serves one fixed body to every request on a free loopback port until disposed.
-        private static HttpListener Serve(string body, out string url)
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            url = "http://127.0.0.1:" + port + "/";
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        byte[] data = Encoding.UTF8.GetBytes(body);
-                        context.Response.OutputStream.Write(data, 0, data.Length);
-                        context.Response.Close();
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }) { IsBackground = true }.Start();
-            return listener;
-        }
-
         [Fact]
         public void StartUpSplashClosesByItself()
         {
@@ -114,7 +48,7 @@ namespace Tests.Dialogs
         public void ProgressRunsTheSynchronisationAndClosesWithTheDatabaseErrorInBledy()
         {
             string url;
-            using (Serve("<response><success>true</success><engine>prestashop</engine></response>", out url))
+            using (Serve(n => "<response><success>true</success><engine>prestashop</engine></response>", out url))
             {
                 PluginPrestaShop.Configure(NoServer, url, "key", 1, 1);
                 Stopwatch watch = Stopwatch.StartNew();
@@ -146,7 +80,7 @@ namespace Tests.Dialogs
         public void ResetRemovesTheConfigurationFile()
         {
             string name = "Tests-" + Guid.NewGuid().ToString("N");
-            string dataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + name;
+            string dataPath = DataPath(name);
             new StartUp("WFMAG", name, 10206, true).Configure();
             Assert.True(File.Exists(dataPath + "/Config.cfg"));
 
@@ -179,7 +113,7 @@ namespace Tests.Dialogs
             RemoteSqlForm form = new RemoteSqlForm(NoServer);
             form.Show();
             string url;
-            using (Serve("SELECT 1 AS x", out url))
+            using (Serve(n => "SELECT 1 AS x", out url))
             {
                 Find<TextBox>(form, "tbAddress").Text = url + "zapytanie.sql";
                 Find<Button>(form, "btDownload").PerformClick();

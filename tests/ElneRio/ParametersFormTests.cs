@@ -8,57 +8,23 @@ using System.Threading;
 using System.Windows.Forms;
 using ElneRio;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.ElneRioForms
 {
     public class ParametersFormTests
     {
-        private const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
-
-        /// <summary>
-        /// Shows the form modally on an STA thread; a timer reads and closes every message box and
-        /// then closes the form.
-        /// </summary>
+        // Shows the form modally on an STA thread, closes every message box and then the form.
         private static List<string> ShowAndClose(Func<Form> create, Action<Form> afterClose)
         {
-            List<string> messages = new List<string>();
-            Exception failure = null;
-            Thread ui = new Thread(() =>
+            List<string> messages = null;
+            OnStaThread(() =>
             {
-                try
-                {
-                    Form form = create();
-                    int ticks = 0;
-                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            if (text != null)
-                            {
-                                messages.Add((string)text.GetValue(open));
-                                open.Close();
-                                return;
-                            }
-                        }
-                        if (++ticks > 2) form.Close();
-                    };
-                    timer.Start();
-                    form.ShowDialog();
-                    timer.Stop();
-                    afterClose(form);
-                    form.Dispose();
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
+                Form form = create();
+                messages = Answering(() => form.ShowDialog(), DialogResult.None, true);
+                afterClose(form);
+                form.Dispose();
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            if (failure != null) throw new Exception("UI thread failed", failure);
             return messages;
         }
 
@@ -71,7 +37,7 @@ namespace Tests.ElneRioForms
                 form => initialized = (bool)typeof(ParametersForm).GetField("Initialized", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
 
             Assert.Single(messages);
-            Assert.StartsWith("Błąd wczytywania parametrów.", messages[0]);
+            Assert.StartsWith(": Błąd wczytywania parametrów.", messages[0]);
             Assert.False(initialized);
         }
 

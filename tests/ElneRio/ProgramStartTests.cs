@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using Taltanor.Startup;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Dialogs
 {
@@ -13,7 +14,7 @@ namespace Tests.Dialogs
     /// </summary>
     public class ProgramStartTests
     {
-        private static readonly string ConfigDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + ElneRio.ProgramInfo.ProgramName;
+        private static readonly string ConfigDir = DataPath(ElneRio.ProgramInfo.ProgramName);
 
         private static Process Start()
         {

@@ -1,14 +1,11 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using Taltanor.Http;
 using Taltanor.ImageTools;
 using Taltanor.PluginPrestaShop;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Faults
 {
@@ -38,32 +35,14 @@ namespace Tests.Faults
         [Fact]
         public void ApiErrorTextHoldsOnlyTheLatestFailure()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string url = "http://127.0.0.1:" + port + "/api/";
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            Thread server = new Thread(() =>
+            string url;
+            using (Serve(n => "blad " + n, out url, null, 500))
             {
-                for (int i = 1; i <= 2; i++)
-                {
-                    HttpListenerContext context = listener.GetContext();
-                    byte[] body = Encoding.UTF8.GetBytes("blad " + i);
-                    context.Response.StatusCode = 500;
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            });
-            server.Start();
-
-            Assert.StartsWith("ERROR: blad 1", FWebRequest.TaltanorApiRequest(url, "k", "testConnection", ""));
-            Assert.StartsWith("ERROR: blad 2", FWebRequest.TaltanorApiRequest(url, "k", "testConnection", ""));
-            Assert.DoesNotContain("blad 1", FWebRequest.GetErrors());
-            server.Join();
-            listener.Stop();
+                url += "api/";
+                Assert.StartsWith("ERROR: blad 1", FWebRequest.TaltanorApiRequest(url, "k", "testConnection", ""));
+                Assert.StartsWith("ERROR: blad 2", FWebRequest.TaltanorApiRequest(url, "k", "testConnection", ""));
+                Assert.DoesNotContain("blad 1", FWebRequest.GetErrors());
+            }
         }
     }
 }

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Taltanor.Startup;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Faults
 {
@@ -16,28 +15,10 @@ namespace Tests.Faults
         public void FirstStartAsksToConfigureNow()
         {
             string name = "Tests-" + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
-            Thread ui = new Thread(() =>
-            {
-                // Reads each message box and closes every dialog that Configure opens.
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) messages.Add((string)text.GetValue(form));
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                new StartUp("WFMAG", name, 10206).Configure();
-                timer.Stop();
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + name, true);
+            List<string> messages = null;
+            // Reads each message box and closes every dialog that Configure opens.
+            OnStaThread(() => messages = Answering(() => new StartUp("WFMAG", name, 10206).Configure(), DialogResult.None, true));
+            Directory.Delete(DataPath(name), true);
 
             Assert.EndsWith("WF-MAG.\nSkonfiguruj teraz połączenie do właściwej bazy.", messages.First());
         }

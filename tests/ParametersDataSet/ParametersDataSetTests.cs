@@ -2,13 +2,12 @@ using System.Data.SqlClient;
 using ElneRio;
 using ElneRio.ParametersDataSetTableAdapters;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.ParametersDataSetTests
 {
     public class ParametersDataSetTests
     {
-        private const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
-
         [Fact]
         public void ProductLinksFillRunsOnTheConnectionTheFormGives()
         {

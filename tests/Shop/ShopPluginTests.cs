@@ -1,8 +1,7 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using Taltanor.PluginPrestaShop;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Shop
 {
@@ -12,23 +11,13 @@ namespace Tests.Shop
     /// </summary>
     public class ShopPluginTests
     {
-        private const string NoDatabase = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
         private const string Key = "stubkey";
 
         private static readonly string ShopUrl = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SHOP_STUB_PORT") ?? "18080") + "/";
 
-        private static string SilentUrl()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return "http://127.0.0.1:" + port + "/";
-        }
-
         private static void Configure(string url)
         {
-            PluginPrestaShop.Configure(NoDatabase, url, Key, 1, 1);
+            PluginPrestaShop.Configure(NoServer, url, Key, 1, 1);
         }
 
         [Fact]
@@ -128,7 +117,7 @@ namespace Tests.Shop
         [Fact]
         public void ShopThatDoesNotAnswerGivesTheErrorResults()
         {
-            string url = SilentUrl();
+            string url = FreeUrl();
             Configure(url);
 
             Assert.Equal(0, PluginPrestaShop.CheckConnection(url, Key));

@@ -4,16 +4,12 @@ using ElneRio;
 using Taltanor.PluginPrestaShop;
 using Taltanor.Startup;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests.Startup
 {
     public class StartUpTests
     {
-        private static string DataPath(string programName)
-        {
-            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + programName;
-        }
-
         [Fact]
         public void FreshFolderWithHiddenDialogsWritesTheEncryptedTemplateAndFails()
         {
@@ -48,7 +44,7 @@ namespace Tests.Startup
         [Fact]
         public void LicenceIsRefusedWithTheReasonInBledy()
         {
-            ProgramInfo.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
+            ProgramInfo.ConnectionString = NoServer;
             Assert.False(LicenseCheck.CheckLicense(false));
             Assert.NotEqual("", LicenseCheck.Bledy);
         }
