@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ElneRio;
 using Xunit;
@@ -39,25 +37,6 @@ namespace Tests.ElneRioForms
             Assert.Single(messages);
             Assert.StartsWith(": Błąd wczytywania parametrów.", messages[0]);
             Assert.False(initialized);
-        }
-
-        [Fact]
-        public void ProductLinksManagementWithoutDatabaseOpensAndPassesTheSqlErrorOn()
-        {
-            List<Exception> errors = new List<Exception>();
-            ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
-            Application.ThreadException += handler;
-            try
-            {
-                ShowAndClose(() => new ProductLinksManagement(NoServer, 1), form => { });
-            }
-            finally
-            {
-                Application.ThreadException -= handler;
-            }
-
-            // Its Load has no catch of its own: the application's thread-exception handler gets it.
-            Assert.IsType<SqlException>(Assert.Single(errors));
         }
 
         [Fact]

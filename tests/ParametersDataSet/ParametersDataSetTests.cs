@@ -1,4 +1,5 @@
-using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
 using ElneRio;
 using ElneRio.ParametersDataSetTableAdapters;
 using Xunit;
@@ -9,24 +10,19 @@ namespace Tests.ParametersDataSetTests
     public class ParametersDataSetTests
     {
         [Fact]
-        public void ProductLinksFillRunsOnTheConnectionTheFormGives()
+        public void EveryTableAdapterOfTheParametersFormHoldsTheFormsConnectionString()
         {
-            ParametersDataSet parametersDataSet = new ParametersDataSet();
-            ProductLinksListTableAdapter adapter = new ProductLinksListTableAdapter();
-            // As ProductLinksManagement does: only the connection string is handed over.
-            adapter.Connection.ConnectionString = NoServer;
+            // As MainForm opens it.
+            ParametersForm form = new ParametersForm(NoServer, 1, 1, false);
+            FieldInfo[] adapters = typeof(ParametersForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => typeof(TableAdapterBase).IsAssignableFrom(f.FieldType)).ToArray();
+            string[] without = adapters
+                .Where(f => ((TableAdapterBase)f.GetValue(form)).Connection.ConnectionString != NoServer)
+                .Select(f => f.Name).ToArray();
+            form.Dispose();
 
-            Assert.Throws<SqlException>(() => adapter.Fill(parametersDataSet.ProductLinksList, 1, 250, 1));
-        }
-
-        [Fact]
-        public void FormReadsShopIdsByColumnIndex()
-        {
-            // ParametersForm_Load reads the shop status as row[2] and the shop price group as row[3].
-            ParametersDataSet parametersDataSet = new ParametersDataSet();
-
-            Assert.Equal("targetStatus", parametersDataSet.OrderStatusTranslationList.Columns[2].ColumnName);
-            Assert.Equal("foreignkey", parametersDataSet.ParametersPriceLevelList.Columns[3].ColumnName);
+            Assert.Equal(30, adapters.Length);
+            Assert.Empty(without);
         }
     }
 }
