@@ -25,6 +25,45 @@ namespace Tests
             return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Taltanor/" + programName;
         }
 
+        /// <summary>
+        /// Moves the program's configuration folder aside until disposed, then removes what the
+        /// test left there and puts the folder back.
+        /// </summary>
+        internal static IDisposable ConfigSetAside(string programName)
+        {
+            return new SetAside(DataPath(programName));
+        }
+
+        private class SetAside : IDisposable
+        {
+            private readonly string path;
+            private readonly string aside;
+
+            public SetAside(string path)
+            {
+                this.path = path;
+                aside = path + ".aside-" + Guid.NewGuid().ToString("N");
+                if (Directory.Exists(path)) Directory.Move(path, aside);
+            }
+
+            public void Dispose()
+            {
+                if (Directory.Exists(path)) Directory.Delete(path, true);
+                if (Directory.Exists(aside)) Directory.Move(aside, path);
+            }
+        }
+
+        // An initialized Config.cfg whose database server does not answer.
+        internal static void WriteConfigWithDeadServer(string programName)
+        {
+            Directory.CreateDirectory(DataPath(programName));
+            Taltanor.Startup.Crypto.EncryptToFile(DataPath(programName) + "/Config.cfg",
+                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Configuration><ProgramName>" + programName + "</ProgramName>" +
+                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>127.0.0.1,1</DataSource>" +
+                "<AuthenticationMode>SQL</AuthenticationMode><SQLUser>u</SQLUser><SQLPassword>p</SQLPassword>" +
+                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>1</CompanyId></Configuration>");
+        }
+
         internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
@@ -133,6 +172,7 @@ namespace Tests
                         }
                         byte[] data = Encoding.UTF8.GetBytes(body(n));
                         context.Response.StatusCode = status;
+                        context.Response.ContentLength64 = data.Length;
                         context.Response.OutputStream.Write(data, 0, data.Length);
                         context.Response.Close();
                     }

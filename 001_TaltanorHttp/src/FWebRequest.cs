@@ -157,6 +157,7 @@ namespace Taltanor.Http
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
                 return (responseFromServer);
             }
             catch (Exception ex)
@@ -293,6 +294,7 @@ namespace Taltanor.Http
                 // instead.
                 if (!requestedAdres.Equals(responseAdres))
                 {
+                    response.Close();
                     return (
                         "ERROR: następuje przekierowanie z ustawionego adresu API " +
                         requestedAdres + " na " + responseAdres +

@@ -20,8 +20,6 @@ namespace ElneRio
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.cbCategory = new System.Windows.Forms.ComboBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.cbAttribute = new System.Windows.Forms.ComboBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.rbMethod1 = new System.Windows.Forms.RadioButton();
             this.rbMethod0 = new System.Windows.Forms.RadioButton();
@@ -59,29 +57,11 @@ namespace ElneRio
             this.cbCategory.Size = new System.Drawing.Size(185, 21);
             this.cbCategory.TabIndex = 3;
             // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(12, 70);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(46, 13);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "Atrybut:";
-            // 
-            // cbAttribute
-            // 
-            this.cbAttribute.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbAttribute.FormattingEnabled = true;
-            this.cbAttribute.Location = new System.Drawing.Point(188, 67);
-            this.cbAttribute.Name = "cbAttribute";
-            this.cbAttribute.Size = new System.Drawing.Size(185, 21);
-            this.cbAttribute.TabIndex = 5;
-            // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.rbMethod1);
             this.groupBox1.Controls.Add(this.rbMethod0);
-            this.groupBox1.Location = new System.Drawing.Point(15, 97);
+            this.groupBox1.Location = new System.Drawing.Point(15, 68);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(358, 68);
             this.groupBox1.TabIndex = 6;
@@ -113,7 +93,7 @@ namespace ElneRio
             // chWithCategory
             // 
             this.chWithCategory.AutoSize = true;
-            this.chWithCategory.Location = new System.Drawing.Point(15, 175);
+            this.chWithCategory.Location = new System.Drawing.Point(15, 146);
             this.chWithCategory.Name = "chWithCategory";
             this.chWithCategory.Size = new System.Drawing.Size(308, 17);
             this.chWithCategory.TabIndex = 7;
@@ -122,7 +102,7 @@ namespace ElneRio
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(157, 207);
+            this.button1.Location = new System.Drawing.Point(157, 178);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(135, 23);
             this.button1.TabIndex = 8;
@@ -132,7 +112,7 @@ namespace ElneRio
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(298, 207);
+            this.button2.Location = new System.Drawing.Point(298, 178);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(75, 23);
             this.button2.TabIndex = 9;
@@ -144,13 +124,11 @@ namespace ElneRio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(388, 244);
+            this.ClientSize = new System.Drawing.Size(388, 215);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.chWithCategory);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.cbAttribute);
-            this.Controls.Add(this.label3);
             this.Controls.Add(this.cbCategory);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
@@ -173,8 +151,6 @@ namespace ElneRio
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cbCategory;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.ComboBox cbAttribute;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton rbMethod1;
         private System.Windows.Forms.RadioButton rbMethod0;

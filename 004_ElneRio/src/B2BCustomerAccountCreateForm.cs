@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-using System.Data;
 using Taltanor.PluginPrestaShop;
 
 namespace ElneRio
@@ -23,7 +21,6 @@ namespace ElneRio
 
         private void B2BCustomerAccountCreateForm_Load(object sender, EventArgs e)
         {
-            LoadAttributeList();
             LoadCategoryList();
         }
 
@@ -40,20 +37,6 @@ namespace ElneRio
             }
         }
 
-        private void LoadAttributeList()
-        {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("value", typeof(int));
-            dt.Columns.Add("display", typeof(string));
-            dt.Rows.Add(0, "(brak)");
-
-            cbAttribute.DataSource = dt;
-            cbAttribute.DisplayMember = "display";
-            cbAttribute.ValueMember = "value";
-            cbAttribute.Refresh();
-            cbAttribute.SelectedIndex = 0;
-        }
-
         private void button1_Click(object sender, EventArgs e)
         {
             int categoryId = 0;
@@ -61,7 +44,6 @@ namespace ElneRio
             {
                 categoryId = Convert.ToInt32(cbCategory.SelectedValue);
             }
-            int attributeId = Convert.ToInt32(cbAttribute.SelectedValue);
             int method = (rbMethod1.Checked ? 1 : 0);
             int withCategory = (chWithCategory.Checked ? 1 : 0);
 
@@ -71,7 +53,7 @@ namespace ElneRio
                 return;
             }
 
-            PluginPrestaShop.KontaKlientowKonfiguracja(categoryId, attributeId, method, withCategory);
+            PluginPrestaShop.KontaKlientowKonfiguracja(categoryId, 0, method, withCategory);
 
             ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, PluginPrestaShop.OperationType_CustomerAccountCreateManual);
             progressBarForm.ShowDialog();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using Taltanor.Startup;
 using Xunit;
 using static Tests.TestSupport;
 
@@ -14,14 +13,25 @@ namespace Tests.Dialogs
     /// </summary>
     public class ProgramStartTests
     {
-        private static readonly string ConfigDir = DataPath(ElneRio.ProgramInfo.ProgramName);
+        private static readonly string ProgramName = ElneRio.ProgramInfo.ProgramName;
 
-        private static Process Start()
+        // Runs the steps against a started ElneRio.exe, which is killed afterwards if it still runs.
+        private static void WithProgram(Action<Process> steps)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(ElneRio.MainForm).Assembly.Location + "\"");
             info.UseShellExecute = false;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            return Process.Start(info);
+            using (Process program = Process.Start(info))
+            {
+                try
+                {
+                    steps(program);
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                }
+            }
         }
 
         private static string Xdotool(string args)
@@ -51,36 +61,31 @@ namespace Tests.Dialogs
         [Fact]
         public void WithoutConfigurationItAsksToConfigureAndOpensTheWfmagConnectionForm()
         {
-            if (Directory.Exists(ConfigDir))
+            using (ConfigSetAside(ProgramName))
             {
-                Directory.Delete(ConfigDir, true);
-            }
-            using (Process program = Start())
-            {
-                WaitForWindowAndPress("czenie z podmiotem$", "Return");
-                WaitForWindowAndPress("^Konfiguracja po", "Escape");
-                program.Kill();
+                WithProgram(program =>
+                {
+                    WaitForWindowAndPress("czenie z podmiotem$", "Return");
+                    WaitForWindowAndPress("^Konfiguracja po", "Escape");
+                });
             }
         }
 
         [Fact]
         public void WithAServerThatDoesNotAnswerItReportsOffersTheResetAndExitsWithOne()
         {
-            Directory.CreateDirectory(ConfigDir);
-            Crypto.EncryptToFile(ConfigDir + "/Config.cfg",
-                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Configuration><ProgramName>" + ElneRio.ProgramInfo.ProgramName + "</ProgramName>" +
-                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>127.0.0.1,1</DataSource>" +
-                "<AuthenticationMode>SQL</AuthenticationMode><SQLUser>u</SQLUser><SQLPassword>p</SQLPassword>" +
-                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>1</CompanyId></Configuration>");
-            using (Process program = Start())
+            using (ConfigSetAside(ProgramName))
             {
-                WaitForWindowAndPress("d programu$", "Return");
-                WaitForWindowAndPress("Reset konfiguracji", "Escape");
-                Assert.True(program.WaitForExit(20000));
-                Assert.Equal(1, program.ExitCode);
+                WriteConfigWithDeadServer(ProgramName);
+                WithProgram(program =>
+                {
+                    WaitForWindowAndPress("d programu$", "Return");
+                    WaitForWindowAndPress("Reset konfiguracji", "Escape");
+                    Assert.True(program.WaitForExit(20000));
+                    Assert.Equal(1, program.ExitCode);
+                });
+                Assert.True(File.Exists(DataPath(ProgramName) + "/Config.cfg"));
             }
-            Assert.True(File.Exists(ConfigDir + "/Config.cfg"));
-            Directory.Delete(ConfigDir, true);
         }
     }
 }

@@ -44,5 +44,18 @@ namespace Tests.Faults
                 Assert.DoesNotContain("blad 1", FWebRequest.GetErrors());
             }
         }
+
+        [Fact]
+        public void EveryCallToTheSameHostIsAnswered()
+        {
+            // An unclosed response keeps its connection: under Mono the third call then times out.
+            string url;
+            using (Serve(n => "odpowiedz " + n, out url))
+            {
+                Assert.Equal("odpowiedz 1", FWebRequest.GetFromURL(url));
+                Assert.Equal("odpowiedz 2", FWebRequest.GetFromURL(url));
+                Assert.Equal("odpowiedz 3", FWebRequest.GetFromURL(url));
+            }
+        }
     }
 }

@@ -85,7 +85,7 @@ namespace CalvoBex
 
                     startup = new StartUp(ProgramInfo.SystemName, ProgramInfo.ProgramName, ProgramInfo.ProgramVersion, true);
 
-                    if (startup.Configure(false))
+                    if (startup.Configure(false) && startup.CheckConnection())
                     {
                         ProgramInfo.ConnectionString = startup.GetConnectionString();
                         ProgramInfo.ProgramDataPath = startup.GetProgramDataPath();
