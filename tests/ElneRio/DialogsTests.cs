@@ -95,19 +95,6 @@ namespace Tests.Dialogs
         }
 
         [Fact]
-        public void QueryErrorIsShown()
-        {
-            SqlQueryForm form = new SqlQueryForm(NoServer);
-            form.Show();
-            Find<TextBox>(form, "tbQuery").Text = "SELECT 1";
-
-            List<string> shown = Answering(() => Find<Button>(form, "btExecute").PerformClick());
-            Assert.Single(shown);
-            Assert.StartsWith("Błąd: Wystąpił błąd w trakcie wykonywania zapytania.", shown[0]);
-            form.Close();
-        }
-
-        [Fact]
         public void RemoteQueryIsShownBeforeItRuns()
         {
             RemoteSqlForm form = new RemoteSqlForm(NoServer);

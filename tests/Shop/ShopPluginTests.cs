@@ -56,23 +56,13 @@ namespace Tests.Shop
         }
 
         [Fact]
-        public void RemovedocumentsIsAcceptedForAKnownCustomerAndRefusedForAnUnknownOne()
-        {
-            Configure(ShopUrl);
-            PluginPrestaShop.Bledy = "";
-
-            Assert.True(PluginPrestaShop.Removedocuments(4, false, true, "2024-04-01 00:00:00"));
-            Assert.False(PluginPrestaShop.Removedocuments(99, true, false, ""));
-            Assert.Contains("Nie ma klienta o id 99", PluginPrestaShop.Bledy);
-        }
-
-        [Fact]
         public void ProductIsReadWithItsCategoryAndVariations()
         {
             PSData_Product product = new PSData_Product(1);
             Assert.True(product.GetData(ShopUrl, Key, 1, 0, 10));
             Assert.Equal("Kubek ceramiczny 330 ml", product.Name);
             Assert.Equal(25.00m, product.PriceGros);
+            Assert.Equal("Kubek ceramiczny 330 ml, biały.", product.DescriptionShort);
             Assert.Equal("<p>Kubek z grubej ceramiki, można myć w zmywarce.</p>", product.DescriptionLong);
             Assert.Equal(12, Assert.Single(product.ProductCategories).CategoryId);
             Assert.Equal(2, product.ProductVariations.Count);

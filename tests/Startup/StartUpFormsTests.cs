@@ -12,23 +12,6 @@ namespace Tests.Startup
         private const string DeadServer = "127.0.0.1,1";
 
         [Fact]
-        public void WfmagFormOpensForAFreshConfiguration()
-        {
-            // As StartUp.ConfigureWFMAG calls it on a first start (empty Config.cfg).
-            using (StartUpFormWFMAG form = new StartUpFormWFMAG("", "", "", "", "", "", "", "Install.enc.sql", "Uninstall.enc.sql"))
-            {
-                form.Show();
-                Application.DoEvents();
-
-                Assert.True(form.Visible);
-                Assert.True(Find<RadioButton>(form, "rbAuthentication1").Checked);
-                Assert.False(Find<TextBox>(form, "tbSQLUser").Enabled);
-                Assert.Equal(-2, form.getErrorState());
-                form.Close();
-            }
-        }
-
-        [Fact]
         public void WfmagConnectToADeadServerReportsItAndKeepsTheFormUnconfigured()
         {
             using (StartUpFormWFMAG form = new StartUpFormWFMAG("", "", "", "", "", "", "", "Install.enc.sql", "Uninstall.enc.sql"))

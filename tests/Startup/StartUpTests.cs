@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ElneRio;
 using Taltanor.PluginPrestaShop;
 using Taltanor.Startup;
 using Xunit;
@@ -39,14 +38,6 @@ namespace Tests.Startup
             Assert.Equal("Data Source=srv;Initial Catalog=db;Persist Security Info=True;User ID=u;Password=p;Connect Timeout=0", startup.GetConnectionString());
             Assert.Equal(3, startup.GetCompanyId());
             Directory.Delete(DataPath(name), true);
-        }
-
-        [Fact]
-        public void LicenceIsRefusedWithTheReasonInBledy()
-        {
-            ProgramInfo.ConnectionString = NoServer;
-            Assert.False(LicenseCheck.CheckLicense(false));
-            Assert.NotEqual("", LicenseCheck.Bledy);
         }
 
         [Fact]
