@@ -17,8 +17,9 @@ namespace Tests
     /// </summary>
     internal static class TestSupport
     {
-        // A database that never answers: nothing listens on port 1.
-        internal const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
+        // A server that never answers: nothing listens on port 1.
+        internal const string DeadServer = "127.0.0.1,1";
+        internal const string NoServer = "Data Source=" + DeadServer + ";Initial Catalog=x;User ID=a;Password=b;Connect Timeout=1";
 
         internal static string DataPath(string programName)
         {
@@ -53,15 +54,15 @@ namespace Tests
             }
         }
 
-        // An initialized Config.cfg whose database server does not answer.
-        internal static void WriteConfigWithDeadServer(string programName)
+        // An initialized Config.cfg for the server and company given (SQL login u/p, database db).
+        internal static void WriteConfig(string programName, string dataSource, int companyId)
         {
             Directory.CreateDirectory(DataPath(programName));
             Taltanor.Startup.Crypto.EncryptToFile(DataPath(programName) + "/Config.cfg",
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Configuration><ProgramName>" + programName + "</ProgramName>" +
-                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>127.0.0.1,1</DataSource>" +
+                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>" + dataSource + "</DataSource>" +
                 "<AuthenticationMode>SQL</AuthenticationMode><SQLUser>u</SQLUser><SQLPassword>p</SQLPassword>" +
-                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>1</CompanyId></Configuration>");
+                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>" + companyId + "</CompanyId></Configuration>");
         }
 
         internal static T Find<T>(Form form, string name) where T : Control

@@ -58,7 +58,7 @@ namespace Tests.CalvoBex
             string[] messages;
             using (ConfigSetAside(ProgramName))
             {
-                WriteConfigWithDeadServer(ProgramName);
+                WriteConfig(ProgramName, DeadServer, 1);
                 messages = FirstTick(new Service(), 120);
             }
 

@@ -76,7 +76,7 @@ namespace Tests.Dialogs
         {
             using (ConfigSetAside(ProgramName))
             {
-                WriteConfigWithDeadServer(ProgramName);
+                WriteConfig(ProgramName, DeadServer, 1);
                 WithProgram(program =>
                 {
                     WaitForWindowAndPress("d programu$", "Return");

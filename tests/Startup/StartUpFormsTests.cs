@@ -8,9 +8,6 @@ namespace Tests.Startup
 {
     public class StartUpFormsTests
     {
-        // A server that never answers: nothing listens on port 1.
-        private const string DeadServer = "127.0.0.1,1";
-
         [Fact]
         public void WfmagConnectToADeadServerReportsItAndKeepsTheFormUnconfigured()
         {

@@ -26,12 +26,7 @@ namespace Tests.Startup
         public void InitializedConfigGivesItsConnectionStringAndCompany()
         {
             string name = "Tests-" + Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory(DataPath(name));
-            Crypto.EncryptToFile(DataPath(name) + "/Config.cfg",
-                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Configuration><ProgramName>" + name + "</ProgramName>" +
-                "<ProgramVersion>10206</ProgramVersion><Initialized>true</Initialized><DataSource>srv</DataSource>" +
-                "<AuthenticationMode>SQL</AuthenticationMode><SQLUser>u</SQLUser><SQLPassword>p</SQLPassword>" +
-                "<InitialCatalog>db</InitialCatalog><InitialCatalog2/><CompanyId>3</CompanyId></Configuration>");
+            WriteConfig(name, "srv", 3);
             StartUp startup = new StartUp("WFMAG", name, 10206, true);
 
             Assert.True(startup.Configure());
