@@ -126,6 +126,7 @@ namespace Taltanor.Http
                 dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
                 return (responseFromServer);
             }
             catch (Exception ex)

@@ -48,13 +48,17 @@ namespace Tests.Faults
         [Fact]
         public void EveryCallToTheSameHostIsAnswered()
         {
-            // An unclosed response keeps its connection: under Mono the third call then times out.
+            // An unclosed response keeps its connection: under Mono a later call to the host then times out.
             string url;
             using (Serve(n => "odpowiedz " + n, out url))
             {
                 Assert.Equal("odpowiedz 1", FWebRequest.GetFromURL(url));
                 Assert.Equal("odpowiedz 2", FWebRequest.GetFromURL(url));
                 Assert.Equal("odpowiedz 3", FWebRequest.GetFromURL(url));
+                for (int n = 4; n <= 8; n++)
+                {
+                    Assert.Equal("odpowiedz " + n, FWebRequest.HttpRequest(url, "a=" + n));
+                }
             }
         }
     }
