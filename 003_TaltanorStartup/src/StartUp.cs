@@ -666,31 +666,35 @@ namespace Taltanor.Startup
 
             // Example: with source "srv", catalog "db" and SQL mode, the result is "Data
             // Source=srv;Initial Catalog=db;Persist Security Info=True;User
-            // ID=u;Password=p;Connect Timeout=0". Values are concatenated as-is, so a ';' in any
-            // of them changes the string.
-            result = "Data Source=" + ConfigDataSource + ";Initial Catalog=";
+            // ID=u;Password=p;Connect Timeout=0". Values are quoted by the builder where needed,
+            // so a ';' in any of them stays part of that value.
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            builder.DataSource = ConfigDataSource;
             if (number == 2)
             {
-                result += ConfigInitialCatalog2 + ";";
+                builder.InitialCatalog = ConfigInitialCatalog2;
             }
             else
             {
-                result += ConfigInitialCatalog + ";";
+                builder.InitialCatalog = ConfigInitialCatalog;
             }
 
             // Only the exact text "WINDOWS" selects integrated security. Any other value,
             // including empty, uses the SQL user and password.
             if (ConfigAuthenticationMode.Equals("WINDOWS"))
             {
-                result += "Integrated Security=True;";
+                builder.IntegratedSecurity = true;
             }
             else
             {
-                result += "Persist Security Info=True;User ID=" + ConfigSQLUser + ";Password=" + ConfigSQLPassword + ";";
+                builder.PersistSecurityInfo = true;
+                builder.UserID = ConfigSQLUser;
+                builder.Password = ConfigSQLPassword;
             }
             // In SqlClient a connect timeout of 0 means wait indefinitely. CheckConnection
             // overrides it to 30.
-            result += "Connect Timeout=0";
+            builder.ConnectTimeout = 0;
+            result = builder.ConnectionString;
 
             return result;
         }
@@ -894,6 +898,7 @@ namespace Taltanor.Startup
                     ConfigSQLUser = optimaForm.getSQLUser();
                     ConfigSQLPassword = optimaForm.getSQLPassword();
                     ConfigConnectionString = optimaForm.getConnectionString();
+                    ConfigConnectionString2 = CreateConnectionString(2);
 
                     // write values to file
                     WriteConfigFile();
@@ -1020,12 +1025,19 @@ namespace Taltanor.Startup
             bool result = false;
             
             // create connection
-            SqlConnection connection = new SqlConnection(
-                    new SqlConnectionStringBuilder(ConfigConnectionString)
+            string connectionString;
+            try
+            {
+                connectionString = new SqlConnectionStringBuilder(ConfigConnectionString)
                     {
                         ConnectTimeout = 30
-                    }.ConnectionString
-                );
+                    }.ConnectionString;
+            }
+            catch (Exception)
+            {
+                return result;
+            }
+            SqlConnection connection = new SqlConnection(connectionString);
 
 
             // create command

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using Taltanor.PluginPrestaShop;
 using Taltanor.Startup;
@@ -32,6 +33,15 @@ namespace Tests.Startup
             Assert.True(startup.Configure());
             Assert.Equal("Data Source=srv;Initial Catalog=db;Persist Security Info=True;User ID=u;Password=p;Connect Timeout=0", startup.GetConnectionString());
             Assert.Equal(3, startup.GetCompanyId());
+            Directory.Delete(DataPath(name), true);
+
+            // A ';' in a saved value stays part of that value.
+            WriteConfig(name, "srv;Initial Catalog=other", 3);
+            startup = new StartUp("WFMAG", name, 10206, true);
+            Assert.True(startup.Configure());
+            SqlConnectionStringBuilder built = new SqlConnectionStringBuilder(startup.GetConnectionString());
+            Assert.Equal("srv;Initial Catalog=other", built.DataSource);
+            Assert.Equal("db", built.InitialCatalog);
             Directory.Delete(DataPath(name), true);
         }
 
