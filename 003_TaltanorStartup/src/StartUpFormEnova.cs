@@ -252,7 +252,14 @@ namespace Taltanor.Startup
             {
                 // Reuses one command on the second connection and switches its database per row;
                 // the first connection cannot run it while its reader is open.
-                conn2.ChangeDatabase(reader["name"].ToString());
+                try
+                {
+                    conn2.ChangeDatabase(reader["name"].ToString());
+                }
+                catch (SqlException)
+                {
+                    continue;
+                }
 
                 // The probe returns 1 only when the database has a user table dbo.CfgAttributes
                 // holding a row named NIP, so only those databases are offered; everything else

@@ -222,7 +222,14 @@ namespace Taltanor.Startup
             SqlDataReader reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                conn2.ChangeDatabase(reader["name"].ToString());
+                try
+                {
+                    conn2.ChangeDatabase(reader["name"].ToString());
+                }
+                catch (SqlException)
+                {
+                    continue;
+                }
 
                 if (Convert.ToInt32(cmd2.ExecuteScalar().ToString()) > 0)
                 {
