@@ -179,29 +179,32 @@ namespace Taltanor.Startup
 		/// </summary>
 		private string CreateConnectionString(bool useMasterCatalog = false, int connectionTimeout = 15)
 		{
-			string text = "";
-			text = "Data Source=" + this.tbDataSource.Text + ";" + "Initial Catalog=";
+			SqlConnectionStringBuilder sqlConnectionStringBuilder = new SqlConnectionStringBuilder();
+			sqlConnectionStringBuilder.DataSource = this.tbDataSource.Text;
 			if (useMasterCatalog)
 			{
-				text += "master;";
+				sqlConnectionStringBuilder.InitialCatalog = "master";
 			}
 			else
 			{
-				text = text + this.cbInitialCatalog.SelectedItem.ToString() + ";";
+				sqlConnectionStringBuilder.InitialCatalog = this.cbInitialCatalog.SelectedItem.ToString();
 			}
 			if (this.rbAuthentication1.Checked)
 			{
-				text += "Integrated Security=True;";
+				sqlConnectionStringBuilder.IntegratedSecurity = true;
 				this.Authentication = "WINDOWS";
 			}
 			else
 			{
-				// Values are put into the string as typed, so a ';' in the user or password
-				// changes the keywords that follow.
-				text = text + "Persist Security Info=True;User ID=" + this.tbSQLUser.Text + ";Password=" + this.tbSQLPassword.Text + ";";
+				// The builder quotes the values where needed, so a ';' in the user or password
+				// stays part of that value.
+				sqlConnectionStringBuilder.PersistSecurityInfo = true;
+				sqlConnectionStringBuilder.UserID = this.tbSQLUser.Text;
+				sqlConnectionStringBuilder.Password = this.tbSQLPassword.Text;
 				this.Authentication = "MIXED";
 			}
-			return text + "Connect Timeout=" + connectionTimeout.ToString();
+			sqlConnectionStringBuilder.ConnectTimeout = connectionTimeout;
+			return sqlConnectionStringBuilder.ConnectionString;
 		}
 
 		private void rbAuthentication2_CheckedChanged(object sender, EventArgs e)
@@ -269,13 +272,18 @@ namespace Taltanor.Startup
 			SqlDataReader sqlDataReader = sqlCommand2.ExecuteReader();
 			while (sqlDataReader.Read())
 			{
-				sqlConnection2.ChangeDatabase(sqlDataReader["name"].ToString());
 				// The probe runs in the current database of the second connection, so
-				// ChangeDatabase must come first. A database the login cannot enter throws and
-				// stops the whole listing.
-				if (Convert.ToInt32(sqlCommand.ExecuteScalar().ToString()) > 0)
+				// ChangeDatabase must come first. A database the login cannot enter is skipped.
+				try
 				{
-					this.cbInitialCatalog.Items.Add(sqlDataReader["name"].ToString());
+					sqlConnection2.ChangeDatabase(sqlDataReader["name"].ToString());
+					if (Convert.ToInt32(sqlCommand.ExecuteScalar().ToString()) > 0)
+					{
+						this.cbInitialCatalog.Items.Add(sqlDataReader["name"].ToString());
+					}
+				}
+				catch (SqlException)
+				{
 				}
 			}
 			sqlDataReader.Close();
