@@ -335,13 +335,27 @@ namespace ElneRio
 
         private void polaczenieZBazaDanychToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // On success, only the connection string and log path are reread; on failure,
-            // Application.Exit is called without Environment.Exit.
+            // On success, the connection settings, company id and parameters are reread and the
+            // shop plugin is reconfigured; on failure, Application.Exit is called without
+            // Environment.Exit.
             if (startup.Configure(true))
             {
                 ConnectionString = startup.GetConnectionString();
+                CompanyId = startup.GetCompanyId();
+                ProgramInfo.CompanyId = CompanyId;
                 ProgramInfo.ConnectionString = startup.GetConnectionString();
                 ProgramInfo.LogFilePath = startup.GetLogFilePath();
+                Parameters.GetParameters(ProgramInfo.ConnectionString, SourceId, 0);
+                Parameters.PrepareSendBuffer = true;
+                Parameters.ModuleB2B = ModuleB2B;
+                Parameters.ModuleB2BPriceRules = ModuleB2BPriceRules;
+                Parameters.ModuleB2BDocumentDelivery = ModuleB2BDocumentDelivery;
+                Parameters.ModuleAsystent = ModuleAsystent;
+                Parameters.ModuleShopAdvancedStock = ModuleShopAdvancedStock;
+                Parameters.ModuleStockManagerReservations = ModuleStockManagerReservations;
+                SourceName = Parameters.ShopName;
+                Taltanor.PluginPrestaShop.PluginPrestaShop.Configure(ProgramInfo.ConnectionString, Parameters.ShopUrl, Parameters.ShopAuthKey, SourceId, CompanyId);
+                ShowProgramStatus();
             }
             else
             {
