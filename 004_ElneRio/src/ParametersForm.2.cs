@@ -718,9 +718,13 @@ namespace ElneRio
             {
                 Parameters.B2BCreateCustomerAccountWithGroup = false;
             }
-            // Outside any try. A null SelectedValue throws here and stops the rest of the save,
-            // including the grids and the status translations.
-            Parameters.B2BCreateCustomerAccountFilterField = cbB2BCreateCustomerAccountFilterField.SelectedValue.ToString();
+            // Kept in its own try, so a null SelectedValue keeps the stored value and the rest of
+            // the save, including the grids and the status translations, continues.
+            try
+            {
+                Parameters.B2BCreateCustomerAccountFilterField = cbB2BCreateCustomerAccountFilterField.SelectedValue.ToString();
+            }
+            catch (Exception) { }
             if (chB2BDocumentListUseFilter.Checked)
             {
                 Parameters.B2BDocumentListUseFilter = true;
@@ -759,7 +763,11 @@ namespace ElneRio
 
             // Informacja z Taltanor NET
 
-            Parameters.OrderTrackingNumberField = cbOrderTrackingNumberField.SelectedValue.ToString();
+            try
+            {
+                Parameters.OrderTrackingNumberField = cbOrderTrackingNumberField.SelectedValue.ToString();
+            }
+            catch (Exception) { }
             if (chUseStockManagerReservations.Checked)
             {
                 Parameters.UseStockManagerReservations = true;
