@@ -1551,7 +1551,7 @@ namespace BraraTra.RData {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        [System.Xml.Serialization.XmlArrayItemAttribute("OrderItem", typeof(RecivedDataOrdersOrderOrderItemsOrderItem), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("OrderItem", typeof(RecivedDataOrdersOrderOrderItemsOrderItem[]), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public RecivedDataOrdersOrderOrderItemsOrderItem[][] OrderItems {
             get {
                 return this.orderItemsField;
@@ -1563,7 +1563,7 @@ namespace BraraTra.RData {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        [System.Xml.Serialization.XmlArrayItemAttribute("OrderAddress", typeof(RecivedDataOrdersOrderOrderAddressesOrderAddress), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("OrderAddress", typeof(RecivedDataOrdersOrderOrderAddressesOrderAddress[]), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public RecivedDataOrdersOrderOrderAddressesOrderAddress[][] OrderAddresses {
             get {
                 return this.orderAddressesField;
@@ -1575,7 +1575,7 @@ namespace BraraTra.RData {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        [System.Xml.Serialization.XmlArrayItemAttribute("OrderAttribute", typeof(RecivedDataOrdersOrderOrderAttributesOrderAttribute), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("OrderAttribute", typeof(RecivedDataOrdersOrderOrderAttributesOrderAttribute[]), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public RecivedDataOrdersOrderOrderAttributesOrderAttribute[][] OrderAttributes {
             get {
                 return this.orderAttributesField;
