@@ -1002,6 +1002,10 @@ namespace ElneRio
 							useStockManagerReservations = Convert.ToBoolean(Convert.ToInt32(sqlReader[3]));
 							break;
 
+						case "paUseShopAdvancedStock":
+							useShopAdvancedStock = Convert.ToBoolean(Convert.ToInt32(sqlReader[3]));
+							break;
+
 						// Unknown names are skipped silently. This includes names saved by setters
 						// that have no case here, such as paPrepareSendBuffer.
 						default:
