@@ -236,7 +236,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     documentAddCommand.Parameters.Add("@priceType", SqlDbType.Int);
                     documentAddCommand.Parameters.Add("@priceLevel", SqlDbType.Int);
                     documentAddCommand.Parameters.Add("@currency", SqlDbType.VarChar, 3);
-                    documentAddCommand.Parameters.Add("@currencyRate", SqlDbType.Int);
+                    documentAddCommand.Parameters.Add("@currencyRate", SqlDbType.Decimal);
                     documentAddCommand.Parameters.Add("@currencyRateType", SqlDbType.Int);
                     documentAddCommand.Parameters.Add("@currencyRateBankId", SqlDbType.Int);
                     documentAddCommand.Parameters.Add("@currencyRateDate", SqlDbType.DateTime);
@@ -317,7 +317,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     documentCommitCommand.Parameters.Add("@priceType", SqlDbType.Int);
                     documentCommitCommand.Parameters.Add("@priceLevel", SqlDbType.Int);
                     documentCommitCommand.Parameters.Add("@currency", SqlDbType.VarChar, 3);
-                    documentCommitCommand.Parameters.Add("@currencyRate", SqlDbType.Int);
+                    documentCommitCommand.Parameters.Add("@currencyRate", SqlDbType.Decimal);
                     documentCommitCommand.Parameters.Add("@currencyRateType", SqlDbType.Int);
                     documentCommitCommand.Parameters.Add("@currencyRateBankId", SqlDbType.Int);
                     documentCommitCommand.Parameters.Add("@currencyRateDate", SqlDbType.DateTime);
