@@ -71,6 +71,8 @@ namespace Taltanor.PluginOrderAutoExecution
             conn.Open();
 
             SqlConnection conn2 = new SqlConnection(ConnectionString);
+            SqlConnection connToOtherWhs = null;
+            SqlDataReader reader = null;
 
             try
             {
@@ -141,7 +143,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     // The availability reader stays open for the whole loop, so it gets its own
                     // connection. A connection holding an open reader cannot run other commands
                     // unless MARS is enabled.
-                    SqlConnection connToOtherWhs = new SqlConnection(ConnectionString);
+                    connToOtherWhs = new SqlConnection(ConnectionString);
                     connToOtherWhs.Open();
 
                     // conn2 is opened only when a shortage exists. When there is none, it is never
@@ -157,7 +159,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     cmd2.Parameters["@sourceId"].Value = SourceId;
                     cmd2.Parameters["@documentId"].Value = orderId;
 
-                    SqlDataReader reader = cmd2.ExecuteReader();
+                    reader = cmd2.ExecuteReader();
                     // The loop stops as soon as the order is no longer short of stock, so later
                     // warehouses from the availability list are never used once the shortage is
                     // covered.
@@ -268,6 +270,11 @@ namespace Taltanor.PluginOrderAutoExecution
                                     if (!doc.AddWithSQL(ConnectionString))
                                     {
                                         ErrorMessages += "Wystąpił błąd podczas zapisu dokumentu\r\n" + doc.GetErrors();
+                                        reader2.Close();
+                                        reader.Close();
+                                        connToOtherWhs.Close();
+                                        conn2.Close();
+                                        conn.Close();
                                         return false;
                                     }
                                 }
@@ -315,7 +322,10 @@ namespace Taltanor.PluginOrderAutoExecution
             }
             catch (Exception ex)
             {
+                if (reader != null) reader.Close();
                 conn.Close();
+                conn2.Close();
+                if (connToOtherWhs != null) connToOtherWhs.Close();
                 ErrorMessages += ex.Message + "\r\n";
 
                 isWorking = false;
