@@ -976,13 +976,20 @@ namespace Taltanor.PluginPrestaShop
                 // This maps variation id to the ERP article id. A variation linked to two
                 // different system product ids makes Add throw, and the method then returns false.
                 Dictionary<int, int> products = new Dictionary<int, int>();
-                while (dataReader_Items.Read())
+                try
                 {
-                    int pcd_productId = Convert.ToInt32(dataReader_Items["pcd_ProductId"]);
-                    int pcd_productVariationId = Convert.ToInt32(dataReader_Items["pcd_ProductVariationId"]);
-                    int pl_systemProductId = Convert.ToInt32(dataReader_Items["pl_SystemProductId"]);
+                    while (dataReader_Items.Read())
+                    {
+                        int pcd_productId = Convert.ToInt32(dataReader_Items["pcd_ProductId"]);
+                        int pcd_productVariationId = Convert.ToInt32(dataReader_Items["pcd_ProductVariationId"]);
+                        int pl_systemProductId = Convert.ToInt32(dataReader_Items["pl_SystemProductId"]);
 
-                    products.Add(pcd_productVariationId, pl_systemProductId);
+                        products.Add(pcd_productVariationId, pl_systemProductId);
+                    }
+                }
+                finally
+                {
+                    dataReader_Items.Close();
                 }
                 // The reader must be closed before the next command runs on the same connection.
                 // Without that, ExecuteReader and ExecuteNonQuery below would fail with an
@@ -1013,7 +1020,7 @@ namespace Taltanor.PluginPrestaShop
                                                                         " FROM dbo.yfi_ProductCustomData " +
                                                                         " INNER JOIN dbo.yfi_ProductLinks ON pcd_sourceId = pl_sourceId AND pcd_shopId = pl_ShopId AND pcd_productId = pl_ProductId AND pcd_productVariationId = pl_ProductVariationId " +
                                                                         " LEFT JOIN dbo.syscolumns ON id = OBJECT_ID(pcd_Table) AND OBJECTPROPERTY(id, N'IsUserTable') = 1 AND name LIKE pcd_Field " +
-                                                                        " WHERE pcd_ProductId = @productId AND pcd_SourceId = @sourceId AND pcd_ShopId = @shopId AND pcd_Table LIKE 'dbo.ARTYKUL'";
+                                                                        " WHERE pcd_ProductId = @productId AND pcd_SourceId = @sourceId AND pcd_ShopId = @shopId AND pcd_ProductVariationId = @productVariationId AND pcd_Table LIKE 'dbo.ARTYKUL'";
                         sqlCommand_CustomDataArtykul_List.Parameters.Add("@sourceId", System.Data.SqlDbType.Int);
                         sqlCommand_CustomDataArtykul_List.Parameters.Add("@shopId", System.Data.SqlDbType.Int);
                         sqlCommand_CustomDataArtykul_List.Parameters.Add("@productId", System.Data.SqlDbType.Int);
@@ -1065,7 +1072,7 @@ namespace Taltanor.PluginPrestaShop
                                 sqlCommand_CustomDataArtykul_Update.Parameters.Add(parameterName, System.Data.SqlDbType.Int);
                                 sqlCommand_CustomDataArtykul_Update.Parameters[parameterName].Value = FConvert.ToInt32(fieldValue);
                             }
-                            else if ((xType == 106) | (xType == 108)) // money, numeric
+                            else if ((xType == 106) | (xType == 108) | (xType == 60)) // money, numeric
                             {
                                 sqlCommand_CustomDataArtykul_Update_sql += columnName + " = " + parameterName + " ";
                                 sqlCommand_CustomDataArtykul_Update.Parameters.Add(parameterName, System.Data.SqlDbType.Money);
