@@ -91,7 +91,7 @@ namespace Taltanor.PluginPrestaShop
                 cmdImgGetFolder.CommandTimeout = polecenieTimeout;
                 cmdImgGetFolder.Parameters.Add("@companyId", System.Data.SqlDbType.Int);
                 cmdImgGetFolder.Parameters["@companyId"].Value = CompanyId;
-                string localImages = cmdImgGetFolder.ExecuteScalar().ToString();
+                string localImages = System.Convert.ToString(cmdImgGetFolder.ExecuteScalar());
 
                 // The count is re-read after every batch, so this loop only ends once the clear
                 // procedure has removed every queued image entry. Entries added while the export
@@ -354,6 +354,11 @@ namespace Taltanor.PluginPrestaShop
                     );
                 if (sqlConnection1.State == System.Data.ConnectionState.Open) sqlConnection1.Close();
                 return false;
+            }
+            finally
+            {
+                sqlConnection1.Dispose();
+                sqlConnection2.Dispose();
             }
             return true;
         }
