@@ -662,6 +662,8 @@ namespace Taltanor.PluginPrestaShop
                                     // places before it is compared with the base price.
                                     priceNet = Math.Round(priceNet, 6);
                                 }
+                                // sellRatio is 1 for method 1, so this changes nothing there.
+                                priceNet = priceNet * sellRatio;
 
                                 // A special is emitted only when its net price is positive and
                                 // below the base net price, or when it carries its own discount.
@@ -877,6 +879,10 @@ namespace Taltanor.PluginPrestaShop
                 if (sourceConnection.State == ConnectionState.Open)
                 {
                     sourceConnection.Close();
+                }
+                if (productConnection.State == ConnectionState.Open)
+                {
+                    productConnection.Close();
                 }
                 return false;
             }
