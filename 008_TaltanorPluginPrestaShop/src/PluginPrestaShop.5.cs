@@ -89,11 +89,10 @@ namespace Taltanor.PluginPrestaShop
                         buf.Append("&data[" + paramPrefix + "][shopId]=" + reader["shopId"].ToString());
                         buf.Append("&data[" + paramPrefix + "][orderId]=" + reader["orderId"].ToString());
                         buf.Append("&data[" + paramPrefix + "][statusId]=" + reader["statusId"].ToString());
-                        // The description and date go into the body without URL encoding, unlike
-                        // the tracking number and document. A '&' or '=' in either value would
-                        // split the field.
-                        buf.Append("&data[" + paramPrefix + "][description]=" + reader["comments"].ToString());
-                        buf.Append("&data[" + paramPrefix + "][date]=" + reader["date"].ToString());
+                        // The description and date are URL-encoded, like the tracking number and
+                        // document.
+                        buf.Append("&data[" + paramPrefix + "][description]=" + HttpTools.ToUrlEncode(reader["comments"].ToString()));
+                        buf.Append("&data[" + paramPrefix + "][date]=" + HttpTools.ToUrlEncode(reader["date"].ToString()));
 
                         // When the tracking field setting holds "(brak)", no tracking lookup runs,
                         // so neither trackingNumber nor saleDocument is sent.
@@ -502,18 +501,18 @@ namespace Taltanor.PluginPrestaShop
                     LastWebResponse = responseBody;
                     XmlDocument xmlDocument = new XmlDocument { XmlResolver = null };
                     xmlDocument.LoadXml(responseBody);
-                    // A failed response sets limit to 0, but the next line overwrites it with
-                    // linkCount. Only a missing node or a parse error leaves limit at 0.
+                    // A failed response, a missing node or a parse error ends the method through
+                    // the outer catch, which rolls back the transaction.
                     if (!xmlDocument.DocumentElement["success"].InnerText.Equals("true"))
                     {
-                        limit = 0;
+                        throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera.");
                     }
 
                     limit = FConvert.ToInt32(xmlDocument.DocumentElement["result"]["linkCount"].InnerText);
                 }
                 catch (Exception)
                 {
-                    limit = 0;
+                    throw;
                 }
                 TotalCount = limit;
                 CurrentCount = 0;
@@ -535,10 +534,12 @@ namespace Taltanor.PluginPrestaShop
                     LastWebResponse = responseBody;
                     XmlDocument xmlDocument = new XmlDocument { XmlResolver = null };
                     xmlDocument.LoadXml(responseBody);
-                    // This return leaves the transaction uncommitted and the connection open.
+                    // A failed page rolls back the transaction and closes the connection.
                     // Nothing done in this method is committed.
                     if (!xmlDocument.DocumentElement["success"].InnerText.Equals("true"))
                     {
+                        t.Rollback();
+                        cnn.Close();
                         return false;
                     }
 
