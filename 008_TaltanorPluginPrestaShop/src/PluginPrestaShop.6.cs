@@ -74,6 +74,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 if (connDps.State == System.Data.ConnectionState.Open) connDps.Close();
                 if (connTime.State == System.Data.ConnectionState.Open) connTime.Close();
+                return false;
             }
 
             // Operation 3 runs once with source id 0 after the per-source step and is expected to
@@ -90,8 +91,7 @@ namespace Taltanor.PluginPrestaShop
 
             if (ElneRio.Parameters.StockWarehouseOnlySelected)
             {
-                // The connection is reopened if it is not open, because an exception in the
-                // per-source step closes both connections without returning.
+                // The connection is reopened if it is not open.
                 if (connDps.State != System.Data.ConnectionState.Open) connDps.Open();
                 SqlCommand cmd = connDps.CreateCommand();
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
