@@ -295,6 +295,11 @@ namespace Taltanor.PluginPrestaShop
 
                 return false;
             }
+            finally
+            {
+                SqlConnectionMethod1.Dispose();
+                SqlConnectionMethod2.Dispose();
+            }
 
             return true;
         }
@@ -639,6 +644,11 @@ namespace Taltanor.PluginPrestaShop
 
                 return false;
             }
+            finally
+            {
+                SqlConnectionMethod1.Dispose();
+                SqlConnectionMethod2.Dispose();
+            }
 
             return true;
         }
@@ -799,6 +809,10 @@ namespace Taltanor.PluginPrestaShop
                     SqlConnectionMethod1.Close();
 
                 return false;
+            }
+            finally
+            {
+                SqlConnectionMethod1.Dispose();
             }
 
             return true;
