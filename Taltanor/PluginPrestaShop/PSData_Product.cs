@@ -1048,13 +1048,11 @@ namespace Taltanor.PluginPrestaShop
                                 sqlCommand_CustomDataArtykul_Update_sql += ", ";
                             }
 
-                            // This variable holds the column name taken from pcd_Field, not a
-                            // table name.
-                            string tableName = dataReader_List["pcd_Field"].ToString();
+                            string fieldName = dataReader_List["pcd_Field"].ToString();
                             string fieldValue = dataReader_List["pcd_Value"].ToString();
                             // The name is bracket-quoted with any ] doubled, so it stays a single
                             // identifier. Example: a]b becomes [a]]b].
-                            string columnName = "[" + tableName.Replace("]", "]]") + "]";
+                            string columnName = "[" + fieldName.Replace("]", "]]") + "]";
                             // xCount has already been incremented, so names start at @p1. Example:
                             // three fields give @p1, @p2 and @p3.
                             string parameterName = "@p" + xCount.ToString();

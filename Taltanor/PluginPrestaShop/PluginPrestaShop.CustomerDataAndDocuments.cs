@@ -188,16 +188,16 @@ namespace Taltanor.PluginPrestaShop
 
                         // Builds a JSON array of the customer's custom fields, one object per row.
                         // Names and values are JSON-escaped; id and type are not.
-                        string strValsC2 = "";
+                        string customJson = "";
 
                         SqlDataReader SqlCustomData = SqlCommandCustomData.ExecuteReader();
                         while (SqlCustomData.Read())
                         {
-                            strValsC2 = strValsC2 + "{\"id\":\"" + SqlCustomData["id"].ToString() + "\"";
-                            strValsC2 = strValsC2 + ",\"type\":\"" + SqlCustomData["type"].ToString() + "\"";
-                            strValsC2 = strValsC2 + ",\"name\":\"" + HttpTools.ToJsonString(SqlCustomData["name"].ToString()) + "\"";
-                            strValsC2 = strValsC2 + ",\"value\":\"" + HttpTools.ToJsonString(SqlCustomData["value"].ToString()) + "\"";
-                            strValsC2 = strValsC2 + "},";
+                            customJson = customJson + "{\"id\":\"" + SqlCustomData["id"].ToString() + "\"";
+                            customJson = customJson + ",\"type\":\"" + SqlCustomData["type"].ToString() + "\"";
+                            customJson = customJson + ",\"name\":\"" + HttpTools.ToJsonString(SqlCustomData["name"].ToString()) + "\"";
+                            customJson = customJson + ",\"value\":\"" + HttpTools.ToJsonString(SqlCustomData["value"].ToString()) + "\"";
+                            customJson = customJson + "},";
                         }
 
                         SqlCustomData.Close();
@@ -207,10 +207,10 @@ namespace Taltanor.PluginPrestaShop
                         // two rows give "{…},{…}," and then "[{…},{…}]". The array is
                         // Base64-encoded and then URL-encoded. With no rows, an empty custom field
                         // is sent.
-                        if (strValsC2.Length > 0)
+                        if (customJson.Length > 0)
                         {
-                            strValsC2 = "[" + strValsC2.Substring(0, strValsC2.Length - 1) + "]";
-                            strData.Append("&data[customer][" + itStr + "][custom]=" + HttpTools.ToUrlEncode(HttpTools.ToBase64(strValsC2)) ?? "");
+                            customJson = "[" + customJson.Substring(0, customJson.Length - 1) + "]";
+                            strData.Append("&data[customer][" + itStr + "][custom]=" + HttpTools.ToUrlEncode(HttpTools.ToBase64(customJson)) ?? "");
                         }
                         else
                         {
@@ -288,7 +288,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception ex)
             {
-                RaiseError(1, "Eksport danych kontrahentów", ex.Message.ToString() + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport danych kontrahentów", ex.Message + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
 
                 if (SqlConnectionMethod1.State == ConnectionState.Open)
                     SqlConnectionMethod1.Close();
@@ -479,7 +479,7 @@ namespace Taltanor.PluginPrestaShop
                         // database. linkId is the id sent to the shop as documentId.
                         int docId = Convert.ToInt32(SqlDataReaderB2B["documentId"]);
                         int docType = Convert.ToInt32(SqlDataReaderB2B["systemType"]);
-                        int eId = Convert.ToInt32(SqlDataReaderB2B["linkId"]);
+                        int linkId = Convert.ToInt32(SqlDataReaderB2B["linkId"]);
 
                         // This is set only when the header procedure returns a row. Without a
                         // header, no request is made for the document.
@@ -509,7 +509,7 @@ namespace Taltanor.PluginPrestaShop
                             int payerId = Convert.ToInt32(SqlDataReaderDoc["payerCustomerId"]);
 
                             strData.Append("data[sourceId]=" + SourceId.ToString());
-                            strData.Append("&data[documentId]=" + eId.ToString());
+                            strData.Append("&data[documentId]=" + linkId.ToString());
                             strData.Append("&data[type]=" + SqlDataReaderDoc["type"].ToString());
                             strData.Append("&data[status]=" + SqlDataReaderDoc["status"].ToString());
                             strData.Append("&data[number]=" + SqlDataReaderDoc["number"].ToString());
@@ -637,7 +637,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception ex)
             {
-                RaiseError(1, "Eksport dokumentów", ex.Message.ToString() + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport dokumentów", ex.Message + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
 
                 if (SqlConnectionMethod1.State == ConnectionState.Open)
                     SqlConnectionMethod1.Close();
@@ -803,7 +803,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception ex)
             {
-                RaiseError(1, "Uzgadnianie usuniętych dokumentów", ex.Message.ToString() + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Uzgadnianie usuniętych dokumentów", ex.Message + "\r\n" + ex.Data.ToString() + "\r\n" + currentIdentifier + "\r\n" + LastWebResponse);
 
                 if (SqlConnectionMethod1.State == ConnectionState.Open)
                     SqlConnectionMethod1.Close();

@@ -126,10 +126,10 @@ namespace Taltanor.PluginPrestaShop
                                 LastWebResponse = strResponseStr;
                             }
 
-                            System.Xml.XmlDocument strResponse = new System.Xml.XmlDocument();
+                            System.Xml.XmlDocument responseXml = new System.Xml.XmlDocument();
                             try
                             {
-                                strResponse.LoadXml(strResponseStr);
+                                responseXml.LoadXml(strResponseStr);
                             }
                             catch (Exception eResponse)
                             {
@@ -145,14 +145,14 @@ namespace Taltanor.PluginPrestaShop
                             // DocumentElement is null when the response could not be parsed and
                             // the error was only logged, so the success check is skipped in that
                             // case.
-                            if (strResponse.DocumentElement != null && !strResponse.DocumentElement["success"].InnerText.Equals("true"))
+                            if (responseXml.DocumentElement != null && !responseXml.DocumentElement["success"].InnerText.Equals("true"))
                             {
                                 if (ElneRio.Parameters.ReportImageErrors)
                                 {
                                     Bledy += "Remove product image: Invalid response";
-                                    if (strResponse.DocumentElement["message"].InnerText.Length > 0)
+                                    if (responseXml.DocumentElement["message"].InnerText.Length > 0)
                                     {
-                                        Bledy += "\r\n" + strResponse.DocumentElement["message"].InnerText;
+                                        Bledy += "\r\n" + responseXml.DocumentElement["message"].InnerText;
                                     }
 
                                     throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera.");
@@ -188,17 +188,17 @@ namespace Taltanor.PluginPrestaShop
 
                             try
                             {
-                                byte[] iox = null;
+                                byte[] sourceImageBytes = null;
 
                                 // A picture stored in the database takes precedence. The network
                                 // folder is used only when the image column is DBNull.
                                 if (drImg["image"].GetType() != typeof(System.DBNull))
                                 {
-                                    iox = (byte[])drImg["image"];
+                                    sourceImageBytes = (byte[])drImg["image"];
                                 }
 
 
-                                if (iox == null && System.IO.Directory.Exists(localImages))
+                                if (sourceImageBytes == null && System.IO.Directory.Exists(localImages))
                                 {
                                     // The file is looked up as folder\code\name, so the network
                                     // share must keep one subfolder per product code.
@@ -208,23 +208,22 @@ namespace Taltanor.PluginPrestaShop
                                     {
                                         try
                                         {
-                                            iox = System.IO.File.ReadAllBytes(file);
+                                            sourceImageBytes = System.IO.File.ReadAllBytes(file);
                                         }
-                                        catch (Exception e1)
+                                        catch (Exception)
                                         {
-                                            var msg1 = e1.Message;
                                         }
                                     }
                                 }
 
-                                if (iox != null)
+                                if (sourceImageBytes != null)
                                 {
 
 
                                     int iImageParamsCount = 0;
 
 
-                                    byte[] bImage = Taltanor.ImageTools.TaltanorImageConverter.ConvertFromBytes(iox, 1, ElneRio.Parameters.ProductImageMaxWidth, ElneRio.Parameters.ProductImageMaxHeight, 0, 75);
+                                    byte[] bImage = Taltanor.ImageTools.TaltanorImageConverter.ConvertFromBytes(sourceImageBytes, Taltanor.ImageTools.TaltanorImageConverter.ImageTypeJpeg, ElneRio.Parameters.ProductImageMaxWidth, ElneRio.Parameters.ProductImageMaxHeight, Taltanor.ImageTools.TaltanorImageConverter.ResizeModeMaintainRatio, 75);
 
 
                                     if (bImage == null)
@@ -255,10 +254,10 @@ namespace Taltanor.PluginPrestaShop
                                         foreach (PSData_ImageParams imgParams in ProductImageParamsList)
                                         {
                                             // Each extra size is converted from the original bytes
-                                            // in iox, not from the already resized main picture.
+                                            // in sourceImageBytes, not from the already resized main picture.
                                             // This keeps every size taken from the full-quality
                                             // source.
-                                            bImage = Taltanor.ImageTools.TaltanorImageConverter.ConvertFromBytes(iox, 1, imgParams.Width, imgParams.Heigth, 2, 75);
+                                            bImage = Taltanor.ImageTools.TaltanorImageConverter.ConvertFromBytes(sourceImageBytes, Taltanor.ImageTools.TaltanorImageConverter.ImageTypeJpeg, imgParams.Width, imgParams.Heigth, Taltanor.ImageTools.TaltanorImageConverter.ResizeModeMaintainRatioAndSize, 75);
 
                                             sbImageParameters.Append("&data[image][" + imgParams.ImageParamsId.ToString() + "][name]=" + imgParams.Name);
                                             sbImageParameters.Append("&data[image][" + imgParams.ImageParamsId.ToString() + "][binary]=");
@@ -287,10 +286,10 @@ namespace Taltanor.PluginPrestaShop
                                 // intentionally empty.
                                 string strResponseStr = Taltanor.Http.FWebRequest.TaltanorApiPostRequest(ApiURL, ApiKey, "addProductImage", strParameters, sbImageParameters.ToString());
                                 LastWebResponse = strResponseStr;
-                                System.Xml.XmlDocument strResponse = new System.Xml.XmlDocument();
+                                System.Xml.XmlDocument responseXml = new System.Xml.XmlDocument();
                                 try
                                 {
-                                    strResponse.LoadXml(strResponseStr);
+                                    responseXml.LoadXml(strResponseStr);
                                 }
                                 catch (Exception eResponse)
                                 {
@@ -301,12 +300,12 @@ namespace Taltanor.PluginPrestaShop
                                 // A response that parses but does not report success aborts the
                                 // whole export. The current entry stays queued, so it is sent
                                 // again on the next run.
-                                if (!strResponse.DocumentElement["success"].InnerText.Equals("true"))
+                                if (!responseXml.DocumentElement["success"].InnerText.Equals("true"))
                                 {
                                     Bledy += "Add product image: Invalid response";
-                                    if (strResponse.DocumentElement["message"].InnerText.Length > 0)
+                                    if (responseXml.DocumentElement["message"].InnerText.Length > 0)
                                     {
-                                        Bledy += "\r\n" + strResponse.DocumentElement["message"].InnerText;
+                                        Bledy += "\r\n" + responseXml.DocumentElement["message"].InnerText;
                                     }
 
                                     throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera.");
@@ -348,8 +347,8 @@ namespace Taltanor.PluginPrestaShop
             {
                 // Any exception ends the whole export and returns false. Entries not yet cleared
                 // remain queued for the next run.
-                RaiseError(1, "Eksport zdjęć", "Kod produktu: " + code + "\r\n"
-                    + er.Message.ToString() + "\r\n" + er.Data.ToString()
+                RaiseError(ErrorLevel_Error, "Eksport zdjęć", "Kod produktu: " + code + "\r\n"
+                    + er.Message + "\r\n" + er.Data.ToString()
                     + "\r\n" + LastWebResponse
                     );
                 if (sqlConnection1.State == System.Data.ConnectionState.Open) sqlConnection1.Close();

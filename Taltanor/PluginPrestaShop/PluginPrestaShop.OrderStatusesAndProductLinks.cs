@@ -214,7 +214,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 // The last raw API response is appended so a parse failure shows what the shop
                 // returned.
-                RaiseError(1, "Eksport statusów zamówień", e.Message.ToString() + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport statusów zamówień", e.Message + "\r\n" + LastWebResponse);
                 if (cnn.State == ConnectionState.Open)
                 {
                     cnn.Close();
@@ -279,7 +279,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception e)
             {
-                RaiseError(1, "Kontrola powiązań produktów", e.Message.ToString());
+                RaiseError(ErrorLevel_Error, "Kontrola powiązań produktów", e.Message);
                 if (cnn.State == ConnectionState.Open)
                 {
                     cnn.Close();
@@ -329,7 +329,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception e)
             {
-                RaiseError(1, "Kontrola powiązań produktów (step1)", e.Message.ToString());
+                RaiseError(ErrorLevel_Error, "Kontrola powiązań produktów (step1)", e.Message);
                 return false;
             }
             return true;
@@ -402,31 +402,31 @@ namespace Taltanor.PluginPrestaShop
                         return true;
                     }
 
-                    string responseBodyStatus = FWebRequest.TaltanorApiPostRequest(ApiURL, ApiKey, "checkProductLinksStep2", "", buf.ToString());
-                    LastWebResponse = responseBodyStatus;
-                    if (responseBodyStatus.Equals(""))
+                    string responseBody = FWebRequest.TaltanorApiPostRequest(ApiURL, ApiKey, "checkProductLinksStep2", "", buf.ToString());
+                    LastWebResponse = responseBody;
+                    if (responseBody.Equals(""))
                     {
                         apiErrors = apiErrors + "\r\n" + FWebRequest.GetErrors();
                     }
                     bool bSuccess = false;
-                    XmlDocument xmlDocumentSalesDocStatus = new XmlDocument { XmlResolver = null };
-                    xmlDocumentSalesDocStatus.LoadXml(responseBodyStatus);
-                    if (!xmlDocumentSalesDocStatus.DocumentElement["success"].InnerText.Equals("true"))
+                    XmlDocument xmlDocument = new XmlDocument { XmlResolver = null };
+                    xmlDocument.LoadXml(responseBody);
+                    if (!xmlDocument.DocumentElement["success"].InnerText.Equals("true"))
                     {
                         Bledy += "Check product links (2): Invalid response";
-                        if (xmlDocumentSalesDocStatus.DocumentElement["message"].InnerText.Length > 0)
+                        if (xmlDocument.DocumentElement["message"].InnerText.Length > 0)
                         {
-                            Bledy += "\r\n" + xmlDocumentSalesDocStatus.DocumentElement["message"].InnerText;
+                            Bledy += "\r\n" + xmlDocument.DocumentElement["message"].InnerText;
                         }
                         return false;
                     }
                     bSuccess = true;
-                    XmlNode resultNode = xmlDocumentSalesDocStatus.DocumentElement["result"];
+                    XmlNode resultNode = xmlDocument.DocumentElement["result"];
                     var totalItems = FXDR.ReadInt("totalItems", ref resultNode);
                     var totalUpdated = FXDR.ReadInt("totalUpdated", ref resultNode);
                     var totalMissed = FXDR.ReadInt("totalMissed", ref resultNode);
                     var totalErrors = FXDR.ReadInt("totalErrors", ref resultNode);
-                    Komunikaty += responseBodyStatus + "\r\nTotal links:" + totalItems.ToString() + ", updated: " + totalUpdated.ToString() + "\r\n";
+                    Komunikaty += responseBody + "\r\nTotal links:" + totalItems.ToString() + ", updated: " + totalUpdated.ToString() + "\r\n";
                     // bSuccess cannot be false here, so the throw branch is never reached.
                     if (bSuccess)
                     {
@@ -445,7 +445,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception e)
             {
-                RaiseError(1, "Eksport powiązań produktów", e.Message.ToString() + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport powiązań produktów", e.Message + "\r\n" + LastWebResponse);
                 if (cnn.State == ConnectionState.Open)
                 {
                     cnn.Close();
@@ -586,7 +586,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception e)
             {
-                RaiseError(1, "Kontrola powiązań produktów (uzgadnianie danych w systemie)", e.Message.ToString());
+                RaiseError(ErrorLevel_Error, "Kontrola powiązań produktów (uzgadnianie danych w systemie)", e.Message);
                 if (cnn.State == ConnectionState.Open)
                 {
                     // Rollback runs only if the connection is still open.
@@ -737,7 +737,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception e)
             {
-                RaiseError(1, "Eksport powiązań produktów", e.Message.ToString() + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport powiązań produktów", e.Message + "\r\n" + LastWebResponse);
                 if (cnn.State == ConnectionState.Open)
                 {
                     cnn.Close();
@@ -843,15 +843,15 @@ namespace Taltanor.PluginPrestaShop
         private static void RaiseError(int errorLevel, string source, string errorMessage)
         {
             Bledy += "\r\n" + DateTime.Now.ToString() + "\r\n";
-            if (errorLevel == 1)
+            if (errorLevel == ErrorLevel_Error)
             {
                 Bledy += "Błąd krytyczny w: " + source;
             }
-            else if (errorLevel == 2)
+            else if (errorLevel == ErrorLevel_Warning)
             {
                 Bledy += "Ostrzeżenie w: " + source;
             }
-            else if (errorLevel == 3)
+            else if (errorLevel == ErrorLevel_Notice)
             {
                 Bledy += "Powiadomienie w: " + source;
             }

@@ -34,7 +34,7 @@ namespace Taltanor.PluginPrestaShop {
             CurrentTask = 1;
             CurrentCount = 0;
             TotalCount = 0;
-            int jednostkaMiarySkrot = ElneRio.Parameters.ProductUnitOfMeasureType;
+            int jednostkaMiaryTyp = ElneRio.Parameters.ProductUnitOfMeasureType;
             bool exportCategoriesOnEveryLevel = ElneRio.Parameters.ExportProductCategoriesOnEveryLevel;
 
             // cn1 carries the pending count, the batch reader and the link writes. cn2 carries the
@@ -281,7 +281,7 @@ namespace Taltanor.PluginPrestaShop {
                         int isVariation = 0;
 
                         int productId = Convert.ToInt32(dr1["productId"]);
-                        string productSupplierIndex = dr1["INDEKS_KATALOGOWY"].ToString();
+                        string productCode = dr1["INDEKS_KATALOGOWY"].ToString();
                         ex15.Parameters["@productId"].Value = productId;
                         if (cn2.State != ConnectionState.Open) {
                             cn2.Open();
@@ -360,21 +360,21 @@ namespace Taltanor.PluginPrestaShop {
                         if (name.Equals("")) {
                             name = dr1["name"].ToString();
                         }
-                        paramSb.Append("&data[" + iStr + "][name]=" + HttpTools.ToUrlEncode(name.ToString().Trim()));
+                        paramSb.Append("&data[" + iStr + "][name]=" + HttpTools.ToUrlEncode(name.Trim()));
                         name = "";
                         // "(brak)" means no column is configured, and the field is then sent
                         // empty.
                         if (!ElneRio.Parameters.ExportProductCodeField.Equals("(brak)")) {
                             name = dr1[ElneRio.Parameters.ExportProductCodeField].ToString();
                         }
-                        paramSb.Append("&data[" + iStr + "][productCode]=" + name.Trim().ToString());
+                        paramSb.Append("&data[" + iStr + "][productCode]=" + name.Trim());
                         name = "";
                         // When the producer code column cannot be read, the field is left out
                         // entirely rather than sent empty.
                         if (!ElneRio.Parameters.ExportProductProducerCodeField.Equals("(brak)")) {
                             try {
                                 name = dr1[ElneRio.Parameters.ExportProductProducerCodeField].ToString();
-                                paramSb.Append("&data[" + iStr + "][productProducerCode]=" + name.Trim().ToString());
+                                paramSb.Append("&data[" + iStr + "][productProducerCode]=" + name.Trim());
                             } catch {
 
                             }
@@ -389,7 +389,7 @@ namespace Taltanor.PluginPrestaShop {
                             name = name.Replace("\r", "");
                             name = name.Replace("\n", "<br/>\r\n");
                         }
-                        paramSb.Append("&data[" + iStr + "][descriptionShort]=" + HttpTools.ToUrlEncode(name.ToString()));
+                        paramSb.Append("&data[" + iStr + "][descriptionShort]=" + HttpTools.ToUrlEncode(name));
 
                         name = "";
                         if (!ElneRio.Parameters.ExportProductDescriptionField.Equals("(brak)")) {
@@ -421,34 +421,34 @@ namespace Taltanor.PluginPrestaShop {
                         decimal unitRatio = 1;
 
                         decimal weight = Convert.ToDecimal(dr1["weight"]);
+                        decimal weightRatio = 1;
                         decimal dimRatio = 1;
-                        decimal dimRatio2 = 1;
                         // Converts weight to kilograms. 500 g becomes 0.5, and any unit not listed
                         // is taken as already in kilograms.
                         switch (dr1["weightUnit"].ToString()) {
                             case "g":
-                                dimRatio = 0.001M;
+                                weightRatio = 0.001M;
                                 break;
                             case "dkg":
-                                dimRatio = 0.01M;
+                                weightRatio = 0.01M;
                                 break;
                             case "t":
-                                dimRatio = 1000;
+                                weightRatio = 1000;
                                 break;
                         }
-                        weight = weight * dimRatio;
+                        weight = weight * weightRatio;
 
                         // Converts dimensions to centimetres. 250 mm becomes 25 and 1.2 m becomes
                         // 120, while unlisted units keep their value.
                         switch (dr1["dimUnit"].ToString()) {
                             case "mm":
-                                dimRatio2 = 0.1M;
+                                dimRatio = 0.1M;
                                 break;
                             case "dm":
-                                dimRatio2 = 10;
+                                dimRatio = 10;
                                 break;
                             case "m":
-                                dimRatio2 = 100;
+                                dimRatio = 100;
                                 break;
                         }
 
@@ -456,9 +456,9 @@ namespace Taltanor.PluginPrestaShop {
                         // unit. Type 3 takes the ratio from the reference unit, and other types
                         // take the sell unit ratio. With a ratio of 10, a price of 2 becomes 20
                         // and a stock of 50 becomes 5.
-                        if (jednostkaMiarySkrot != 1) {//nie sztuki
+                        if (jednostkaMiaryTyp != 1) {//nie sztuki
                             string unit = dr1["unit"].ToString();
-                            if (jednostkaMiarySkrot == 3) {//przelicznik dla jednostkatowego
+                            if (jednostkaMiaryTyp == 3) {//przelicznik dla jednostkatowego
                                 ex5.Parameters["@productId"].Value = Convert.ToInt32(dr1["systemProductId"]);
                                 ex5.Parameters["@unitId"].Value = Convert.ToInt32(dr1["referenceUnitId"]);
                                 unitRatio = Convert.ToDecimal(ex5.ExecuteScalar());
@@ -490,9 +490,9 @@ namespace Taltanor.PluginPrestaShop {
                         paramSb.Append("&data[" + iStr + "][priceGros]=" + priceGros.ToString());
                         paramSb.Append("&data[" + iStr + "][unit]=" + dr1["unit"].ToString());
                         paramSb.Append("&data[" + iStr + "][weight]=" + weight.ToString());
-                        paramSb.Append("&data[" + iStr + "][width]=" + (Convert.ToDecimal(dr1["width"]) * dimRatio2).ToString());
-                        paramSb.Append("&data[" + iStr + "][height]=" + (Convert.ToDecimal(dr1["height"]) * dimRatio2).ToString());
-                        paramSb.Append("&data[" + iStr + "][depth]=" + (Convert.ToDecimal(dr1["depth"]) * dimRatio2).ToString());
+                        paramSb.Append("&data[" + iStr + "][width]=" + (Convert.ToDecimal(dr1["width"]) * dimRatio).ToString());
+                        paramSb.Append("&data[" + iStr + "][height]=" + (Convert.ToDecimal(dr1["height"]) * dimRatio).ToString());
+                        paramSb.Append("&data[" + iStr + "][depth]=" + (Convert.ToDecimal(dr1["depth"]) * dimRatio).ToString());
 
                         // -1 tells the shop that buy prices are not synchronized.
                         if (ElneRio.Parameters.PriceSynchronizeBuyPrice) {
@@ -551,7 +551,7 @@ namespace Taltanor.PluginPrestaShop {
                                 int detailsCount = 0;
                                 string detailsiStr = "0";
                                 ex9.Parameters["@systemProductId"].Value = 0;
-                                ex9.Parameters["@productCode"].Value = productSupplierIndex;
+                                ex9.Parameters["@productCode"].Value = productCode;
                                 SqlDataReader dr = ex9.ExecuteReader();
                                 while (dr.Read()) {
                                     detailsiStr = detailsCount.ToString();
@@ -907,13 +907,13 @@ namespace Taltanor.PluginPrestaShop {
                         throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera.");
                     }
 
-                    XmlNode nadXML = resXML.DocumentElement["result"];
+                    XmlNode resultNode = resXML.DocumentElement["result"];
 
-                    int totalItems = FXDR.ReadInt("totalItems", ref nadXML);
-                    int totalUpdated = FXDR.ReadInt("totalUpdated", ref nadXML);
-                    int totalMissed = FXDR.ReadInt("totalMissed", ref nadXML);
-                    int totalErrors = FXDR.ReadInt("totalErrors", ref nadXML);
-                    XmlNodeList productLinks = FXDR.ReadXmlNodeList("productLinks", ref nadXML);
+                    int totalItems = FXDR.ReadInt("totalItems", ref resultNode);
+                    int totalUpdated = FXDR.ReadInt("totalUpdated", ref resultNode);
+                    int totalMissed = FXDR.ReadInt("totalMissed", ref resultNode);
+                    int totalErrors = FXDR.ReadInt("totalErrors", ref resultNode);
+                    XmlNodeList productLinks = FXDR.ReadXmlNodeList("productLinks", ref resultNode);
 
                     PluginPrestaShop.Komunikaty = PluginPrestaShop.Komunikaty + res + "\r\nTotal products:" + totalItems.ToString() +
                         ", updated: " + totalUpdated.ToString() + "\r\n";
@@ -921,10 +921,10 @@ namespace Taltanor.PluginPrestaShop {
                     // Each returned link is stored, which takes that product out of the pending
                     // count.
                     foreach (XmlNode node in productLinks) {
-                        ex3.Parameters["@productId"].Value = FConvert.ToInt32(node["id"].InnerText.ToString());
-                        ex3.Parameters["@linkProductId"].Value = FConvert.ToInt32(node["linkId"].InnerText.ToString());
-                        ex3.Parameters["@linkProductVariationId"].Value = FConvert.ToInt32(node["linkVariationId"].InnerText.ToString());
-                        ex3.Parameters["@variationCode"].Value = node["variationCode"].InnerText.ToString();
+                        ex3.Parameters["@productId"].Value = FConvert.ToInt32(node["id"].InnerText);
+                        ex3.Parameters["@linkProductId"].Value = FConvert.ToInt32(node["linkId"].InnerText);
+                        ex3.Parameters["@linkProductVariationId"].Value = FConvert.ToInt32(node["linkVariationId"].InnerText);
+                        ex3.Parameters["@variationCode"].Value = node["variationCode"].InnerText;
                         ex3.ExecuteNonQuery();
                     }
 
@@ -940,13 +940,13 @@ namespace Taltanor.PluginPrestaShop {
                 cn1.Close();
                 cn2.Close();
             } catch (SqlException sEx) {
-                RaiseError(1, "Eksport produktów", sEx.Message.ToString() + "\r\n" + sEx.Procedure + "; " + sEx.Source + "\r\n" + PluginPrestaShop.LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport produktów", sEx.Message + "\r\n" + sEx.Procedure + "; " + sEx.Source + "\r\n" + PluginPrestaShop.LastWebResponse);
                 if (cn1.State == ConnectionState.Open) {
                     cn1.Close();
                 }
                 return false;
             } catch (Exception ex) {
-                RaiseError(1, "Eksport produktów", ex.Message.ToString() + "\r\n" + PluginPrestaShop.LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport produktów", ex.Message + "\r\n" + PluginPrestaShop.LastWebResponse);
                 if (cn1.State == ConnectionState.Open) {
                     cn1.Close();
                 }

@@ -339,7 +339,7 @@ namespace Taltanor.PluginPrestaShop
                                 {
                                     p_productCode = productReader[ElneRio.Parameters.ExportProductCodeField].ToString();
                                 }
-                                postingString.Append("&data[" + lis + "][productCode]=" + HttpTools.ToUrlEncode(p_productCode.ToString()));
+                                postingString.Append("&data[" + lis + "][productCode]=" + HttpTools.ToUrlEncode(p_productCode));
                                 p_productCode = "";
                                 if (!ElneRio.Parameters.ExportProductProducerCodeField.Equals("(brak)"))
                                 {
@@ -349,7 +349,7 @@ namespace Taltanor.PluginPrestaShop
                                     try
                                     {
                                         p_productCode = productReader[ElneRio.Parameters.ExportProductProducerCodeField].ToString();
-                                        postingString.Append("&data[" + lis + "][productProducerCode]=" + p_productCode.Trim().ToString());
+                                        postingString.Append("&data[" + lis + "][productProducerCode]=" + p_productCode.Trim());
                                     }
                                     catch { }
                                 }
@@ -374,7 +374,7 @@ namespace Taltanor.PluginPrestaShop
                                 // reader, falls back to the "name" column.
                                 if (p_productCode.Equals("")) p_productCode = productReader["name"].ToString();
                                 
-                                postingString.Append("&data[" + lis + "][name]=" + HttpTools.ToUrlEncode(p_productCode.ToString().Trim()));
+                                postingString.Append("&data[" + lis + "][name]=" + HttpTools.ToUrlEncode(p_productCode.Trim()));
                             }
                             if (ElneRio.Parameters.UpdateProductShortDescription)
                             {
@@ -390,7 +390,7 @@ namespace Taltanor.PluginPrestaShop
                                     p_productCode = p_productCode.Replace("\r", "");
                                     p_productCode = p_productCode.Replace("\n", "<br/>\r\n");
                                 }
-                                postingString.Append("&data[" + lis + "][descriptionShort]=" + HttpTools.ToUrlEncode(p_productCode.ToString().Trim()));
+                                postingString.Append("&data[" + lis + "][descriptionShort]=" + HttpTools.ToUrlEncode(p_productCode.Trim()));
                             }
                             if (ElneRio.Parameters.UpdateProductLongDescription)
                             {
@@ -560,8 +560,8 @@ namespace Taltanor.PluginPrestaShop
 
                             spi = 0;
                             
-                            List<int> list1 = new List<int>();
-                            List<int> list2 = new List<int>();
+                            List<int> listShopCustomersId = new List<int>();
+                            List<int> listCustomerGroupId = new List<int>();
 
                             // A nonzero WYLACZ_CENY_IND skips the price-rule query, but
                             // specialsJSON is still sent, as "[]".
@@ -580,15 +580,15 @@ namespace Taltanor.PluginPrestaShop
                                     // the first row per customer id, or per group id when the
                                     // customer id is 0, is kept. A row whose customer id is set is
                                     // recorded only under that customer.
-                                    if ((iShopCustomerId > 0 || iCustomerGroupId > 0) && ((iShopCustomerId > 0 && !list1.Contains(iShopCustomerId)) || (iCustomerGroupId > 0 && !list2.Contains(iCustomerGroupId))))
+                                    if ((iShopCustomerId > 0 || iCustomerGroupId > 0) && ((iShopCustomerId > 0 && !listShopCustomersId.Contains(iShopCustomerId)) || (iCustomerGroupId > 0 && !listCustomerGroupId.Contains(iCustomerGroupId))))
                                     {
                                         if (iShopCustomerId > 0)
                                         {
-                                            list1.Add(iShopCustomerId);
+                                            listShopCustomersId.Add(iShopCustomerId);
                                         }
                                         else
                                         {
-                                            list2.Add(iCustomerGroupId);
+                                            listCustomerGroupId.Add(iCustomerGroupId);
                                         }
 
                                         decimal priceNet = Convert.ToDecimal(specialReader["priceNet"]);
@@ -874,7 +874,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 // On any failure the error and the last reply are reported, and false is returned,
                 // leaving the buffer unchanged for rows whose batch was not confirmed.
-                RaiseError(1, "Aktualizacja danych produktów", ex.Message.ToString() + "\r\n" + LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Aktualizacja danych produktów", ex.Message + "\r\n" + LastWebResponse);
                 
                 if (sourceConnection.State == ConnectionState.Open)
                 {

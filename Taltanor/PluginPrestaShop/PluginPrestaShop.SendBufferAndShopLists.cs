@@ -187,7 +187,7 @@ namespace Taltanor.PluginPrestaShop
                         foreach (XmlNode priceGroup in priceGroups)
                         {
                             int id = FConvert.ToInt32(priceGroup["id"].InnerText);
-                            string name = FConvert.ToString(priceGroup["name"].InnerText);
+                            string name = priceGroup["name"].InnerText;
 
                             // A negative id marks a price in a currency, because the request asks
                             // for currencies; its name gets a prefix so it can be told apart from
@@ -239,7 +239,7 @@ namespace Taltanor.PluginPrestaShop
                             foreach (XmlNode paymentForm in paymentFormList)
                             {
                                 int id = FConvert.ToInt32(paymentForm["id"].InnerText);
-                                string name = FConvert.ToString(paymentForm["name"].InnerText);
+                                string name = paymentForm["name"].InnerText;
 
                                 PaymentFormList.Add(id, name);
                             }
@@ -280,7 +280,7 @@ namespace Taltanor.PluginPrestaShop
                             foreach (XmlNode deliveryForm in deliveryFormList)
                             {
                                 int id = FConvert.ToInt32(deliveryForm["id"].InnerText);
-                                string name = FConvert.ToString(deliveryForm["name"].InnerText);
+                                string name = deliveryForm["name"].InnerText;
 
                                 DeliveryFormList.Add(id, name);
                             }
@@ -318,7 +318,7 @@ namespace Taltanor.PluginPrestaShop
                         foreach (XmlNode status in statusList)
                         {
                             int id = FConvert.ToInt32(status["id"].InnerText);
-                            string name = FConvert.ToString(status["name"].InnerText);
+                            string name = status["name"].InnerText;
 
                             // A duplicate status id throws, and the catch returns the statuses
                             // read up to that point.
@@ -357,13 +357,13 @@ namespace Taltanor.PluginPrestaShop
 
                     string imageTypeLocal = FXDR.ReadString("imageType", ref n);
 
-                    int localImageType = 0;
+                    int localImageType = PSData_ImageParams.ImageTypeUnknown;
 
                     // The image type comes from the response, not from the argument. Only
                     // "products" maps to 1 and every other type maps to 0.
                     if (imageTypeLocal.Equals("products"))
                     {
-                        localImageType = 1;
+                        localImageType = PSData_ImageParams.ImageTypeProducts;
                     }
 
                     if (imageParamsList != null)
@@ -371,12 +371,12 @@ namespace Taltanor.PluginPrestaShop
                         foreach (XmlNode imageParams in imageParamsList)
                         {
                             int id = FConvert.ToInt32(imageParams["id"].InnerText);
-                            int parentId = FConvert.ToInt32(imageParams["shopId"].InnerText);
-                            string name = FConvert.ToString(imageParams["name"].InnerText);
+                            int shopId = FConvert.ToInt32(imageParams["shopId"].InnerText);
+                            string name = imageParams["name"].InnerText;
                             int width = FConvert.ToInt32(imageParams["width"].InnerText);
                             int height = FConvert.ToInt32(imageParams["height"].InnerText);
 
-                            PSData_ImageParams imageParam = new PSData_ImageParams(id, parentId, localImageType, name, width, height);
+                            PSData_ImageParams imageParam = new PSData_ImageParams(id, shopId, localImageType, name, width, height);
                             ProductImageParamsList.Add(imageParam);
                         }
                     }

@@ -66,7 +66,7 @@ namespace Taltanor.PluginPrestaShop
             CompanyId = companyId;
         }
 
-        public static bool Synchronizuj(int operationType = 0)
+        public static bool Synchronizuj(int operationType = OperationType_SynchronizeAll)
         {
             // Messages and errors are cleared per run, so they hold only the latest
             // synchronisation's text.
@@ -303,7 +303,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception ex)
             {
-                RaiseError(ErrorLevel_Error, "Import zamówień", ex.Message.ToString());
+                RaiseError(ErrorLevel_Error, "Import zamówień", ex.Message);
                 return false;
             }
 
@@ -422,7 +422,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 // err holds the last product's error text; the thrown message does not include it,
                 // so it is appended here.
-                RaiseError(ErrorLevel_Error, "Import produktów", ex.Message.ToString() + "\r\n" + err);
+                RaiseError(ErrorLevel_Error, "Import produktów", ex.Message + "\r\n" + err);
                 return false;
             }
 
@@ -508,7 +508,7 @@ namespace Taltanor.PluginPrestaShop
             }
             catch (Exception ex)
             {
-                RaiseError(ErrorLevel_Error, "Import klientów", ex.Message.ToString());
+                RaiseError(ErrorLevel_Error, "Import klientów", ex.Message);
                 return false;
             }
             return true;

@@ -294,19 +294,18 @@ namespace Taltanor.PluginPrestaShop
                                             }
 
                                             //przygotowujemy i wysyłamy zadanie
-                                            string cs = "";
-                                            string request = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "addDocumentBinary", cs, sbPost.ToString());
+                                            string response = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "addDocumentBinary", "", sbPost.ToString());
 
                                             // An empty response means the request failed; the
                                             // stored errors become LastWebResponse so the error
                                             // report at the end shows them.
-                                            if (request.Equals(""))
+                                            if (response.Equals(""))
                                             {
                                                 PluginPrestaShop.LastWebResponse = FWebRequest.GetErrors();
                                             }
                                             else
                                             {
-                                                PluginPrestaShop.LastWebResponse = request;
+                                                PluginPrestaShop.LastWebResponse = response;
                                             }
 
 
@@ -317,14 +316,14 @@ namespace Taltanor.PluginPrestaShop
 
                                             try
                                             {
-                                                responseXML.LoadXml(request);
+                                                responseXML.LoadXml(response);
                                             }
                                             catch (Exception)
                                             {
                                                 // A response that is not XML aborts the whole
                                                 // export, and the remaining documents wait for the
                                                 // next run.
-                                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + request + "\r\n\r\n");
+                                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + response + "\r\n\r\n");
                                             }
 
                                             // A missing success or message element makes the
@@ -365,16 +364,15 @@ namespace Taltanor.PluginPrestaShop
                                         }
 
                                         //przygotowujemy i wysyłamy zadanie
-                                        string cs = "";
-                                        string request = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "addDocumentBinary", cs, sbPost.ToString());
+                                        string response = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "addDocumentBinary", "", sbPost.ToString());
 
-                                        if (request.Equals(""))
+                                        if (response.Equals(""))
                                         {
                                             PluginPrestaShop.LastWebResponse = FWebRequest.GetErrors();
                                         }
                                         else
                                         {
-                                            PluginPrestaShop.LastWebResponse = request;
+                                            PluginPrestaShop.LastWebResponse = response;
                                         }
 
                                        
@@ -385,11 +383,11 @@ namespace Taltanor.PluginPrestaShop
 
                                             try
                                             {
-                                                responseXML.LoadXml(request);
+                                                responseXML.LoadXml(response);
                                             }
                                             catch (Exception)
                                             {
-                                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + request + "\r\n\r\n");
+                                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + response + "\r\n\r\n");
                                             }
 
                                             if (!(responseXML.DocumentElement["success"].InnerText.Equals("true")))
@@ -446,16 +444,15 @@ namespace Taltanor.PluginPrestaShop
 
 
                             //przygotowujemy i wysyłamy zadanie
-                            string cs = "";
-                            string request = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "removeDocumentBinary", cs, sbPost.ToString());
+                            string response = FWebRequest.TaltanorApiPostRequest(PluginPrestaShop.ApiURL, PluginPrestaShop.ApiKey, "removeDocumentBinary", "", sbPost.ToString());
 
-                            if (request.Equals(""))
+                            if (response.Equals(""))
                             {
                                 PluginPrestaShop.LastWebResponse = FWebRequest.GetErrors();
                             }
                             else
                             {
-                                PluginPrestaShop.LastWebResponse = request;
+                                PluginPrestaShop.LastWebResponse = response;
                             }
 
 
@@ -466,11 +463,11 @@ namespace Taltanor.PluginPrestaShop
 
                             try
                             {
-                                responseXML.LoadXml(request);
+                                responseXML.LoadXml(response);
                             }
                             catch (Exception)
                             {
-                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + request + "\r\n\r\n");
+                                throw new Exception("Błąd synchronizacji. Nieprawidłowa odpowiedź serwera:\r\n" + response + "\r\n\r\n");
                             }
 
                             if (!(responseXML.DocumentElement["success"].InnerText.Equals("true")))
@@ -523,7 +520,7 @@ namespace Taltanor.PluginPrestaShop
             {
                 // Any failure ends the export with false; the report includes the last object
                 // handled and the last server response to show where it stopped.
-                RaiseError(1, "Eksport biblioteki dokumentów", e.Message.ToString() + "\r\n" + e.Data.ToString() + "\r\n" + lastObjectId + "\r\n" + PluginPrestaShop.LastWebResponse);
+                RaiseError(ErrorLevel_Error, "Eksport biblioteki dokumentów", e.Message + "\r\n" + e.Data.ToString() + "\r\n" + lastObjectId + "\r\n" + PluginPrestaShop.LastWebResponse);
                 if (conn.State == ConnectionState.Open)
                 {
                     conn.Close();
