@@ -1043,12 +1043,9 @@ namespace ElneRio
 
 				while (sqlReader2.Read())
 				{
-					string parameterName;
-					parameterName = sqlReader2[2].ToString();
-
 					// Other global rows are ignored. If paVersionOnInstall is absent,
 					// versionOnInstall stays "" from the reset above.
-					if (parameterName == "paVersionOnInstall")
+					if (sqlReader2[2].ToString() == "paVersionOnInstall")
 					{
 						versionOnInstall = sqlReader2[3].ToString();
 					}
@@ -1242,9 +1239,8 @@ namespace ElneRio
 			set
 			{
 				sqlConnectionTimeOut = value;
-				// Convert.ToInt32 on an int is a no-op. The saved text is the decimal form, for
-				// example 300 becomes "300".
-				ParameterSave(0, "paSqlConnectionTimeOut", Convert.ToInt32(value).ToString(), " ");
+				// The saved text is the decimal form, for example 300 becomes "300".
+				ParameterSave(0, "paSqlConnectionTimeOut", value.ToString(), " ");
 			}
 		}
 
@@ -1368,7 +1364,7 @@ namespace ElneRio
 			set
 			{
                 specialPriceLevelId = value;
-                ParameterSave(0, "paSpecialPriceLevelId", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paSpecialPriceLevelId", value.ToString(), " ");
 			}
         }
 
@@ -1396,7 +1392,7 @@ namespace ElneRio
 			set
 			{
                 systemUserId = value;
-                ParameterSave(0, "paSystemUserId", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paSystemUserId", value.ToString(), " ");
 			}
         }
 
@@ -1541,7 +1537,7 @@ namespace ElneRio
 			set
 			{
 				customerType = value;
-				ParameterSave(0, "paCustomerType", Convert.ToInt32(value).ToString(), "Typ dodawanych kontrahentów");
+				ParameterSave(0, "paCustomerType", value.ToString(), "Typ dodawanych kontrahentów");
 			}
 		}
 
@@ -1555,7 +1551,7 @@ namespace ElneRio
             set
             {
                 stockCalculationMethod = value;
-                ParameterSave(0, "paStockCalculationMethod", Convert.ToInt32(value).ToString(), "Sposób wyliczania stanu magazynowego");
+                ParameterSave(0, "paStockCalculationMethod", value.ToString(), "Sposób wyliczania stanu magazynowego");
             }
         }
 
@@ -1583,7 +1579,7 @@ namespace ElneRio
 			set
 			{
 				customerCategoryId = value;
-				ParameterSave(0, "paCustomerCategoryId", Convert.ToInt32(value).ToString(), "Id domyślnej klasyfikacji dla dodawanych kontrahentów");
+				ParameterSave(0, "paCustomerCategoryId", value.ToString(), "Id domyślnej klasyfikacji dla dodawanych kontrahentów");
 			}
 		}
 
@@ -1597,7 +1593,7 @@ namespace ElneRio
 			set
 			{
 				customerPriceGroupId = value;
-				ParameterSave(0, "paCustomerPriceGroupId", Convert.ToInt32(value).ToString(), "Id domyślnej grupy cenowej dla dodawanych kontrahentów");
+				ParameterSave(0, "paCustomerPriceGroupId", value.ToString(), "Id domyślnej grupy cenowej dla dodawanych kontrahentów");
 			}
 		}
 
@@ -1611,7 +1607,7 @@ namespace ElneRio
 			set
 			{
 				productCategoryId = value;
-				ParameterSave(0, "paProductCategoryId", Convert.ToInt32(value).ToString(), "Id domyślnej grupy dla dodawanych produktów");
+				ParameterSave(0, "paProductCategoryId", value.ToString(), "Id domyślnej grupy dla dodawanych produktów");
 			}
 		}
 
@@ -1625,7 +1621,7 @@ namespace ElneRio
 			set
 			{
 				productSynchronizationMethod = value;
-				ParameterSave(0, "paProductSynchronizationMethod", Convert.ToInt32(value).ToString(), "Metoda synchronizacji produktów");
+				ParameterSave(0, "paProductSynchronizationMethod", value.ToString(), "Metoda synchronizacji produktów");
 			}
 		}
 
@@ -1639,7 +1635,7 @@ namespace ElneRio
 			set
 			{
 				customerSynchronizationMethod = value;
-				ParameterSave(0, "paCustomerSynchronizationMethod", Convert.ToInt32(value).ToString(), "Metoda synchronizacji klientow");
+				ParameterSave(0, "paCustomerSynchronizationMethod", value.ToString(), "Metoda synchronizacji klientow");
 			}
 		}
 
@@ -1783,7 +1779,7 @@ namespace ElneRio
 				productMaxSynchronizedId = value;
 				// A caller that raises this after each batch lets the next run continue from the
 				// stored id.
-				ParameterSave(0, "paProductMaxSynchronizedId", Convert.ToInt32(value).ToString(), "Maks id ostatniego zsynchronizowanego produktu");
+				ParameterSave(0, "paProductMaxSynchronizedId", value.ToString(), "Maks id ostatniego zsynchronizowanego produktu");
 			}
 		}
 
@@ -1797,7 +1793,7 @@ namespace ElneRio
 			set
 			{
 				productVariationMaxSynchronizedId = value;
-				ParameterSave(0, "paProductVariationMaxSynchronizedId", Convert.ToInt32(value).ToString(), "Maks id ostatniego zsynchronizowanego wariantu produktu");
+				ParameterSave(0, "paProductVariationMaxSynchronizedId", value.ToString(), "Maks id ostatniego zsynchronizowanego wariantu produktu");
 			}
 		}
 
@@ -1811,7 +1807,7 @@ namespace ElneRio
             set
             {
                 shopLanguageId = value;
-                ParameterSave(0, "paShopLanguageId", Convert.ToInt32(value).ToString(), "Id języka sklepu");
+                ParameterSave(0, "paShopLanguageId", value.ToString(), "Id języka sklepu");
             }
         }
 
@@ -1883,7 +1879,7 @@ namespace ElneRio
             set
             {
                 documentStockReservationPeriod = value;
-                ParameterSave(0, "paDocumentStockReservationPeriod", Convert.ToInt32(value).ToString(), "Okres rezerwacji towarów na zamówieniu (w dniach)");
+                ParameterSave(0, "paDocumentStockReservationPeriod", value.ToString(), "Okres rezerwacji towarów na zamówieniu (w dniach)");
             }
         }
 
@@ -1897,7 +1893,7 @@ namespace ElneRio
             set
             {
                 categoryTreeParentId = value;
-                ParameterSave(0, "paCategoryTreeParentId", Convert.ToInt32(value).ToString(), "Id grupy, w której tworzyć drzewo kategorii sklepu");
+                ParameterSave(0, "paCategoryTreeParentId", value.ToString(), "Id grupy, w której tworzyć drzewo kategorii sklepu");
             }
         }
 
@@ -1911,7 +1907,7 @@ namespace ElneRio
 			set
 			{
 				productUnitOfMeasureType = value;
-				ParameterSave(0, "paProductUnitOfMeasureType", Convert.ToInt32(value).ToString(), "Rodzaj jednostki miary towaru używany przy eksporcie/aktualizacji");
+				ParameterSave(0, "paProductUnitOfMeasureType", value.ToString(), "Rodzaj jednostki miary towaru używany przy eksporcie/aktualizacji");
 			}
 		}
 
@@ -2028,7 +2024,7 @@ namespace ElneRio
             set
             {
                 exportProductAttributesMethod = value;
-                ParameterSave(0, "paExportProductAttributesMethod", Convert.ToInt32(value).ToString(), "Metoda eksportu atrybutów produktów  ");
+                ParameterSave(0, "paExportProductAttributesMethod", value.ToString(), "Metoda eksportu atrybutów produktów  ");
             }
         }
 
@@ -2042,7 +2038,7 @@ namespace ElneRio
 			set
 			{
 				exportProductVariationsMethod = value;
-				ParameterSave(0, "paExportProductVariationsMethod", Convert.ToInt32(value).ToString(), "Metoda generowania wariantów podczas eksportu  ");
+				ParameterSave(0, "paExportProductVariationsMethod", value.ToString(), "Metoda generowania wariantów podczas eksportu  ");
 			}
 		}
 
@@ -2056,7 +2052,7 @@ namespace ElneRio
 			set
 			{
 				productImageMaxWidth = value;
-				ParameterSave(0, "paProductImageMaxWidth", Convert.ToInt32(value).ToString(), "Maksymalna szerokość zdjęć");
+				ParameterSave(0, "paProductImageMaxWidth", value.ToString(), "Maksymalna szerokość zdjęć");
 			}
 		}
 
@@ -2070,7 +2066,7 @@ namespace ElneRio
             set
             {
                 productImageMaxHeight = value;
-                ParameterSave(0, "paProductImageMaxHeight", Convert.ToInt32(value).ToString(), "Maksymalna wysokość zdjęć");
+                ParameterSave(0, "paProductImageMaxHeight", value.ToString(), "Maksymalna wysokość zdjęć");
             }
         }
 
@@ -2086,7 +2082,7 @@ namespace ElneRio
 				productImageQuality = value;
 				// This is image quality for JPEG output, as the saved description says. There is
 				// no range check here.
-				ParameterSave(0, "paProductImageQuality", Convert.ToInt32(value).ToString(), "Jakość zdjęć (dla jpg)");
+				ParameterSave(0, "paProductImageQuality", value.ToString(), "Jakość zdjęć (dla jpg)");
 			}
 		}
 
@@ -2100,7 +2096,7 @@ namespace ElneRio
             set
             {
                 productImageType = value;
-                ParameterSave(0, "paProductImageType", Convert.ToInt32(value).ToString(), "Format pliku przesyłanych zdjęć");
+                ParameterSave(0, "paProductImageType", value.ToString(), "Format pliku przesyłanych zdjęć");
             }
         }
 
@@ -2114,7 +2110,7 @@ namespace ElneRio
             set
             {
                 productImageResizeMode = value;
-                ParameterSave(0, "paProductImageResizeMode", Convert.ToInt32(value).ToString(), "Metoda skalowania zdjęć");
+                ParameterSave(0, "paProductImageResizeMode", value.ToString(), "Metoda skalowania zdjęć");
             }
         }
 
@@ -2142,7 +2138,7 @@ namespace ElneRio
 			set
 			{
 				priceSynchronizationMethod = value;
-				ParameterSave(0, "paPriceSynchronizationMethod", Convert.ToInt32(value).ToString(), " ");
+				ParameterSave(0, "paPriceSynchronizationMethod", value.ToString(), " ");
 			}
         }
 
@@ -2703,7 +2699,7 @@ namespace ElneRio
             set
             {
                 exportProductFeaturesMethod = value;
-                ParameterSave(0, "paExportProductFeaturesMethod", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paExportProductFeaturesMethod", value.ToString(), " ");
             }
         }
 
@@ -2747,7 +2743,7 @@ namespace ElneRio
             set
             {
                 importProductNameFormat = value;
-                ParameterSave(0, "paImportProductNameFormat", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paImportProductNameFormat", value.ToString(), " ");
             }
         }
 
@@ -2761,7 +2757,7 @@ namespace ElneRio
             set
             {
                 importProductType = value;
-                ParameterSave(0, "paImportProductType", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paImportProductType", value.ToString(), " ");
             }
         }
 
@@ -2789,7 +2785,7 @@ namespace ElneRio
 			set
 			{
 				stockAdjustmentValue = value;
-				ParameterSave(0, "paStockAdjustmentValue", Convert.ToInt32(value).ToString(), "Wartość korekty stanu magazynowego");
+				ParameterSave(0, "paStockAdjustmentValue", value.ToString(), "Wartość korekty stanu magazynowego");
 			}
 		}
 
@@ -2848,7 +2844,7 @@ namespace ElneRio
             set
             {
                 orderCustomersLinkSearchMethod = value;
-                ParameterSave(0, "paOrderCustomersLinkSearchMethod", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paOrderCustomersLinkSearchMethod", value.ToString(), " ");
             }
         }
 
@@ -2890,7 +2886,7 @@ namespace ElneRio
 			set
 			{
 				orderCustomersEditMethod = value;
-				ParameterSave(0, "paOrderCustomersEditMethod", Convert.ToInt32(value).ToString(), " ");
+				ParameterSave(0, "paOrderCustomersEditMethod", value.ToString(), " ");
 			}
         }
 
@@ -2904,7 +2900,7 @@ namespace ElneRio
 			set
 			{
 				orderCopyDeliveryAddres = value;
-				ParameterSave(0, "paOrderCopyDeliveryAddres", Convert.ToInt32(value).ToString(), " ");
+				ParameterSave(0, "paOrderCopyDeliveryAddres", value.ToString(), " ");
 			}
 		}
 
@@ -3075,7 +3071,7 @@ namespace ElneRio
             set
             {
                 b2BCreateCustomerAccountMethod = value;
-                ParameterSave(0, "paB2BCreateCustomerAccountMethod", Convert.ToInt32(value).ToString(), " ");
+                ParameterSave(0, "paB2BCreateCustomerAccountMethod", value.ToString(), " ");
             }
         }
 

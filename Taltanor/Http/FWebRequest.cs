@@ -315,10 +315,10 @@ namespace Taltanor.Http
                 if (we.Response != null)
                 {
                     using (Stream responseErr = we.Response.GetResponseStream())
-                    using (StreamReader response = new StreamReader(responseErr))
+                    using (StreamReader errorReader = new StreamReader(responseErr))
                     {
                         // The server's error body comes in front of the exception message.
-                        errorMessage += response.ReadToEnd();
+                        errorMessage += errorReader.ReadToEnd();
                     }
                 }
                 errorMessage += we.Message;

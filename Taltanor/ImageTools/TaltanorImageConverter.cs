@@ -87,15 +87,15 @@ namespace Taltanor.ImageTools
             try
             {
                 var ms = new MemoryStream(input);
-                Image x = Image.FromStream(ms);
+                Image image = Image.FromStream(ms);
 
-                lastImageWidth = x.Width;
-                lastImageHeight = x.Height;
+                lastImageWidth = image.Width;
+                lastImageHeight = image.Height;
 
                 // When the source already has the requested format and no size is asked for, the
                 // input bytes come back untouched, so quality and watermark settings have no
                 // effect in that case.
-                if (getImageTypeByRawFormat(x.RawFormat.Guid.ToString()) == outputType)
+                if (getImageTypeByRawFormat(image.RawFormat.Guid.ToString()) == outputType)
                 {
                     if (newWidth == 0 && newHeight == 0)
                     {
@@ -107,7 +107,7 @@ namespace Taltanor.ImageTools
                 // both keeps the source size.
                 if (newWidth > 0 || newHeight > 0)
                 {
-                    x = resizeImage(x, newWidth, newHeight, resizeMode);
+                    image = resizeImage(image, newWidth, newHeight, resizeMode);
                 }
 
                 if (watermark != null)
@@ -116,16 +116,16 @@ namespace Taltanor.ImageTools
                     var watermarkImage = Image.FromStream(ms2);
                     // The watermark is applied after resizing, so it keeps its own pixel size on
                     // the final image rather than being scaled with the picture.
-                    x = AddWatermarkImage(x, watermarkImage, watermarkPosition, watermarkAdd);
+                    image = AddWatermarkImage(image, watermarkImage, watermarkPosition, watermarkAdd);
                 }
 
                 // Read again after resizing and watermarking, so the reported size is the final
                 // one. If a step throws, the values stay those of the decoded source set just
                 // above.
-                lastImageWidth = x.Width;
-                lastImageHeight = x.Height;
+                lastImageWidth = image.Width;
+                lastImageHeight = image.Height;
 
-                returnValue = ConvertImage(x, outputType, quality);
+                returnValue = ConvertImage(image, outputType, quality);
             }
             catch (Exception ex)
             {
@@ -164,7 +164,7 @@ namespace Taltanor.ImageTools
         /// Fits the image to the target box. Crop mode first cuts the source to the target ratio
         /// and then scales it like the other modes. preserveTransparency skips the background fill.
         /// </summary>
-        private static Image resizeImage(Image inputImage, int newWidth, int newHeight, int resizeMode, int marginColor = 0, bool preserveTransparency = false)
+        private static Image resizeImage(Image inputImage, int newWidth, int newHeight, int resizeMode, int marginColor = ImageMarginColorWhite, bool preserveTransparency = false)
         {
             int marginTop = 0;
             int marginLeft = 0;
@@ -361,11 +361,10 @@ namespace Taltanor.ImageTools
                 {
                     inputImage.Save(ms, jpegCodec, encoderParams);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // An encoder error is swallowed here, and whatever the stream holds is
                     // returned, which may be an empty array.
-                    var messageOk = ex.Message;
                 }
             }
             return ms.ToArray();
@@ -416,7 +415,7 @@ namespace Taltanor.ImageTools
         /// Enlarges the canvas by the given margins, paints it in the margin colour and places the
         /// image at (left, top). With all margins zero the same instance is returned.
         /// </summary>
-        private static Image AddMarginsToImage(Image inputImage, int marginColor = 0, int top = 0, int bottom = 0, int left = 0, int right = 0)
+        private static Image AddMarginsToImage(Image inputImage, int marginColor = ImageMarginColorWhite, int top = 0, int bottom = 0, int left = 0, int right = 0)
         {
             if (top == 0 && bottom == 0 && left == 0 && right == 0)
             {

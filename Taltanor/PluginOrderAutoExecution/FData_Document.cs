@@ -359,7 +359,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     // replaces it once the call returns.
                     documentAddCommand.Parameters["@documentId"].Value = 0;
 
-                    int result1 = Convert.ToInt32(documentAddCommand.ExecuteScalar());
+                    Convert.ToInt32(documentAddCommand.ExecuteScalar());
 
                     // The output parameter is read only after ExecuteScalar has returned, because
                     // SqlClient fills output values only when the call completes.
@@ -372,7 +372,7 @@ namespace Taltanor.PluginOrderAutoExecution
                     {
                         // Line sort order starts at 1 and follows the order of DocumentItems. For
                         // example, three items get the values 1, 2 and 3.
-                        int id = 1;
+                        int sortOrder = 1;
 
                         // With an empty item list, the commit still runs for a header that has no
                         // lines.
@@ -414,13 +414,13 @@ namespace Taltanor.PluginOrderAutoExecution
                             documentItemAddCommand.Parameters["@priceCurrencyRatio"].Value = 1;
                             // Every line asks for stock reservation.
                             documentItemAddCommand.Parameters["@stockReservation"].Value = true;
-                            documentItemAddCommand.Parameters["@sortOrder"].Value = id++;
+                            documentItemAddCommand.Parameters["@sortOrder"].Value = sortOrder++;
 
                             documentItemAddCommand.Parameters["@outputId"].Value = 0;
 
-                            int result2 = Convert.ToInt32(documentItemAddCommand.ExecuteScalar());
+                            Convert.ToInt32(documentItemAddCommand.ExecuteScalar());
 
-                            int outputId = Convert.ToInt32(documentItemAddCommand.Parameters["@outputId"].Value);
+                            Convert.ToInt32(documentItemAddCommand.Parameters["@outputId"].Value);
                         }
 
                         //Zatwierdzenie dokumentu
@@ -455,7 +455,7 @@ namespace Taltanor.PluginOrderAutoExecution
                         //Wynik operacji (0=Niezatwierdzony, 1=Zatwierdzony)
                         documentCommitCommand.Parameters["@result"].Value = 0;
 
-                        int result3 = Convert.ToInt32(documentCommitCommand.ExecuteScalar());
+                        Convert.ToInt32(documentCommitCommand.ExecuteScalar());
 
                         /*
                         Dokument jaki zostanie wygenerowany w aplikacji Subiekt GT

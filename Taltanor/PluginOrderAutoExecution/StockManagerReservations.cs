@@ -150,16 +150,16 @@ namespace Taltanor.PluginOrderAutoExecution
                     // opened and needs no closing.
                     conn2.Open();
 
-                    SqlCommand cmd2 = connToOtherWhs.CreateCommand();
-                    cmd2.CommandType = System.Data.CommandType.StoredProcedure;
-                    cmd2.CommandText = "dbo.yfi_pStockManagerCheckAvailability";
-                    cmd2.CommandTimeout = ConnectionTimeOut;
-                    cmd2.Parameters.Add("@sourceId", System.Data.SqlDbType.Int);
-                    cmd2.Parameters.Add("@documentId", System.Data.SqlDbType.Int);
-                    cmd2.Parameters["@sourceId"].Value = SourceId;
-                    cmd2.Parameters["@documentId"].Value = orderId;
+                    SqlCommand cmdCheckAvailability = connToOtherWhs.CreateCommand();
+                    cmdCheckAvailability.CommandType = System.Data.CommandType.StoredProcedure;
+                    cmdCheckAvailability.CommandText = "dbo.yfi_pStockManagerCheckAvailability";
+                    cmdCheckAvailability.CommandTimeout = ConnectionTimeOut;
+                    cmdCheckAvailability.Parameters.Add("@sourceId", System.Data.SqlDbType.Int);
+                    cmdCheckAvailability.Parameters.Add("@documentId", System.Data.SqlDbType.Int);
+                    cmdCheckAvailability.Parameters["@sourceId"].Value = SourceId;
+                    cmdCheckAvailability.Parameters["@documentId"].Value = orderId;
 
-                    reader = cmd2.ExecuteReader();
+                    reader = cmdCheckAvailability.ExecuteReader();
                     // The loop stops as soon as the order is no longer short of stock, so later
                     // warehouses from the availability list are never used once the shortage is
                     // covered.
@@ -195,9 +195,9 @@ namespace Taltanor.PluginOrderAutoExecution
                                 doc.Currency = "PLN";
                                 doc.CurrencyRate = 1;
                                 doc.CategoryId = ElneRio.Parameters.DocumentCategoryId;
-                                doc.TaxType = 0;
+                                doc.TaxType = FData_Document.TaxType_Default;
                                 doc.ProductMatchField = "INDEKS_KATALOGOWY";
-                                doc.PriceType = 0;
+                                doc.PriceType = FData_Document.PriceType_Default;
                                 doc.Notes = "Rezerwacja stanów magazynowych dla zamówienia internetowego: " + orderDesc;
 
                                 // dodanie pozycji!
@@ -254,7 +254,7 @@ namespace Taltanor.PluginOrderAutoExecution
                                     docItem.ProductId = 0;
                                     docItem.ProductCode = productCode;
                                     docItem.Quantity = quant;
-                                    docItem.TaxType = 3;
+                                    docItem.TaxType = FData_DocumentItem.TaxType_FromDefault;
                                     docItem.PriceNet = price2;
                                     docItem.Discount = disc2;
 
@@ -361,16 +361,16 @@ namespace Taltanor.PluginOrderAutoExecution
                     conn.Open();
                 }
 
-                SqlCommand cmd3 = conn.CreateCommand();
-                cmd3.CommandType = System.Data.CommandType.StoredProcedure;
-                cmd3.CommandText = "dbo.yfi_pStockManagerCheckOrder";
+                SqlCommand cmdCheckOrder = conn.CreateCommand();
+                cmdCheckOrder.CommandType = System.Data.CommandType.StoredProcedure;
+                cmdCheckOrder.CommandText = "dbo.yfi_pStockManagerCheckOrder";
                 // A timeout of 0 means the check waits without limit, unlike the 30-second timeout
                 // used in DoStockReservations.
-                cmd3.CommandTimeout = 0;
-                cmd3.Parameters.Add("@documentId", System.Data.SqlDbType.Int);
-                cmd3.Parameters["@documentId"].Value = documentId;
+                cmdCheckOrder.CommandTimeout = 0;
+                cmdCheckOrder.Parameters.Add("@documentId", System.Data.SqlDbType.Int);
+                cmdCheckOrder.Parameters["@documentId"].Value = documentId;
 
-                int needed = Convert.ToInt32(cmd3.ExecuteScalar());
+                int needed = Convert.ToInt32(cmdCheckOrder.ExecuteScalar());
 
                 if (needed > 0)
                 {

@@ -662,7 +662,6 @@ namespace Taltanor.Startup
         private string CreateConnectionString(int number = 0)
         {
             // create connection string
-            string result = "";
 
             // Example: with source "srv", catalog "db" and SQL mode, the result is "Data
             // Source=srv;Initial Catalog=db;Persist Security Info=True;User
@@ -694,9 +693,8 @@ namespace Taltanor.Startup
             // In SqlClient a connect timeout of 0 means wait indefinitely. CheckConnection
             // overrides it to 30.
             builder.ConnectTimeout = 0;
-            result = builder.ConnectionString;
 
-            return result;
+            return builder.ConnectionString;
         }
 
         /// <summary>

@@ -104,27 +104,27 @@ namespace Taltanor.Startup
         /// </summary>
         private string CreateConnectionString(string initialCatalog, int connectionTimeout = 15)
         {
-            SqlConnectionStringBuilder ConnectionString = new SqlConnectionStringBuilder();
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
 
-            ConnectionString.DataSource = tbDataSource.Text;
-            ConnectionString.InitialCatalog = initialCatalog;
+            builder.DataSource = tbDataSource.Text;
+            builder.InitialCatalog = initialCatalog;
 
             if (rbAuthentication1.Checked)
             {
-                ConnectionString.IntegratedSecurity = true;
+                builder.IntegratedSecurity = true;
                 Authentication = "WINDOWS";
             }
             else
             {
-                ConnectionString.PersistSecurityInfo = true;
-                ConnectionString.UserID = tbSQLUser.Text;
-                ConnectionString.Password = tbSQLPassword.Text;
+                builder.PersistSecurityInfo = true;
+                builder.UserID = tbSQLUser.Text;
+                builder.Password = tbSQLPassword.Text;
                 Authentication = "MIXED";
             }
 
-            ConnectionString.ConnectTimeout = connectionTimeout;
+            builder.ConnectTimeout = connectionTimeout;
 
-            return ConnectionString.ConnectionString;
+            return builder.ConnectionString;
         }
 
         private void rbAuthentication2_CheckedChanged(object sender, EventArgs e)

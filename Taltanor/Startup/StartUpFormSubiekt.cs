@@ -263,13 +263,13 @@ namespace Taltanor.Startup
 			sqlConnection.Open();
 			SqlConnection sqlConnection2 = new SqlConnection(connectionString);
 			sqlConnection2.Open();
-			SqlCommand sqlCommand = sqlConnection2.CreateCommand();
-			sqlCommand.CommandType = CommandType.Text;
-			sqlCommand.CommandText = "IF EXISTS (SELECT name, value FROM fn_listextendedproperty( NULL, NULL, NULL, NULL, NULL, NULL, NULL )  WHERE (name = 'inspdm' or name = 'inspdmQuattro') and convert(sysname, value) = 'true' )\t BEGIN  SELECT 1;   END  ELSE  BEGIN  SELECT 0; END";
-			SqlCommand sqlCommand2 = sqlConnection.CreateCommand();
-			sqlCommand2.CommandType = CommandType.Text;
-			sqlCommand2.CommandText = "SELECT name FROM master.dbo.sysdatabases WHERE databasepropertyex( name, 'status' ) = 'ONLINE' order by name";
-			SqlDataReader sqlDataReader = sqlCommand2.ExecuteReader();
+			SqlCommand probeCommand = sqlConnection2.CreateCommand();
+			probeCommand.CommandType = CommandType.Text;
+			probeCommand.CommandText = "IF EXISTS (SELECT name, value FROM fn_listextendedproperty( NULL, NULL, NULL, NULL, NULL, NULL, NULL )  WHERE (name = 'inspdm' or name = 'inspdmQuattro') and convert(sysname, value) = 'true' )\t BEGIN  SELECT 1;   END  ELSE  BEGIN  SELECT 0; END";
+			SqlCommand listCommand = sqlConnection.CreateCommand();
+			listCommand.CommandType = CommandType.Text;
+			listCommand.CommandText = "SELECT name FROM master.dbo.sysdatabases WHERE databasepropertyex( name, 'status' ) = 'ONLINE' order by name";
+			SqlDataReader sqlDataReader = listCommand.ExecuteReader();
 			while (sqlDataReader.Read())
 			{
 				// The probe runs in the current database of the second connection, so
@@ -277,7 +277,7 @@ namespace Taltanor.Startup
 				try
 				{
 					sqlConnection2.ChangeDatabase(sqlDataReader["name"].ToString());
-					if (Convert.ToInt32(sqlCommand.ExecuteScalar().ToString()) > 0)
+					if (Convert.ToInt32(probeCommand.ExecuteScalar().ToString()) > 0)
 					{
 						this.cbInitialCatalog.Items.Add(sqlDataReader["name"].ToString());
 					}

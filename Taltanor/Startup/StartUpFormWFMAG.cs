@@ -106,35 +106,35 @@ namespace Taltanor.Startup
         /// </summary>
         private string CreateConnectionString(bool useMasterCatalog = false, int connectionTimeout = 15)
         {
-            SqlConnectionStringBuilder ConnectionString = new SqlConnectionStringBuilder();
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
 
-            ConnectionString.DataSource = tbDataSource.Text;
+            builder.DataSource = tbDataSource.Text;
 
             if (useMasterCatalog)
             {
-                ConnectionString.InitialCatalog = "master";
+                builder.InitialCatalog = "master";
             }
             else
             {
-                ConnectionString.InitialCatalog = cbInitialCatalog.SelectedItem.ToString();
+                builder.InitialCatalog = cbInitialCatalog.SelectedItem.ToString();
             }
 
             if (rbAuthentication1.Checked)
             {
-                ConnectionString.IntegratedSecurity = true;
+                builder.IntegratedSecurity = true;
                 Authentication = "WINDOWS";
             }
             else
             {
-                ConnectionString.PersistSecurityInfo = true;
-                ConnectionString.UserID = tbSQLUser.Text;
-                ConnectionString.Password = tbSQLPassword.Text;
+                builder.PersistSecurityInfo = true;
+                builder.UserID = tbSQLUser.Text;
+                builder.Password = tbSQLPassword.Text;
                 Authentication = "MIXED";
             }
 
-            ConnectionString.ConnectTimeout = connectionTimeout;
+            builder.ConnectTimeout = connectionTimeout;
 
-            return ConnectionString.ConnectionString;
+            return builder.ConnectionString;
         }
 
         private void rbAuthentication2_CheckedChanged(object sender, EventArgs e)

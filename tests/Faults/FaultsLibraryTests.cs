@@ -15,7 +15,7 @@ namespace Tests.Faults
         {
             MemoryStream source = new MemoryStream();
             new Bitmap(800, 600).Save(source, ImageFormat.Png);
-            byte[] result = TaltanorImageConverter.ConvertFromBytes(source.ToArray(), 1, width, height, 2, 75);
+            byte[] result = TaltanorImageConverter.ConvertFromBytes(source.ToArray(), TaltanorImageConverter.ImageTypeJpeg, width, height, TaltanorImageConverter.ResizeModeMaintainRatioAndSize, 75);
             return Image.FromStream(new MemoryStream(result)).Size;
         }
 
