@@ -256,7 +256,7 @@ namespace CalvoBex
                                 {
                                     EventLog.WriteEntry(this.serviceName, "Błąd przygotowania danych do wysyłki.");
                                 }
-                                PluginPrestaShop.Synchronizuj(0);
+                                PluginPrestaShop.Synchronizuj(PluginPrestaShop.OperationType_SynchronizeAll);
 
 
                                 if (PluginPrestaShop.Bledy.Length > 0)
@@ -313,7 +313,7 @@ namespace CalvoBex
 
                             if (PluginPrestaShop.PrepareSendBuffer())
                             {
-                                PluginPrestaShop.Synchronizuj(0);
+                                PluginPrestaShop.Synchronizuj(PluginPrestaShop.OperationType_SynchronizeAll);
                             }
                             else
                             {

@@ -85,14 +85,14 @@ namespace ElneRio
                 // Liczba rekordów do przetwarzania
                 int result = CountCustomerLinks();
                 // Obliczenie liczby stron
-                int max = (int)Math.Ceiling((decimal)result / ResultPerPage);
+                int pageCount = (int)Math.Ceiling((decimal)result / ResultPerPage);
 
-                if (TotalPages != max)
+                if (TotalPages != pageCount)
                 {
                     // Jeśli zmieniła się liczba stron, aktualizuj combo boxa
                     cbPageList.Items.Clear();
 
-                    for (int a = 1; a <= max; a++)
+                    for (int a = 1; a <= pageCount; a++)
                     {
                         cbPageList.Items.Add(a);
                     }
@@ -100,20 +100,20 @@ namespace ElneRio
                     cbPageList.Refresh();
                 }
 
-                TotalPages = max;
+                TotalPages = pageCount;
                 if (CurrentPage > TotalPages) { CurrentPage = 1; }
                 cbPageList.SelectedItem = CurrentPage;
 
                 // Oblicznie numeru pierwszego i ostatniego rekordu strony
-                int f = ResultPerPage * (CurrentPage - 1) + 1;
-                int t = f + ResultPerPage - 1;
+                int firstRecord = ResultPerPage * (CurrentPage - 1) + 1;
+                int lastRecord = firstRecord + ResultPerPage - 1;
 
-                dgvCustomerLinks.DataSource = GetCustomerLinks(f, t);
+                dgvCustomerLinks.DataSource = GetCustomerLinks(firstRecord, lastRecord);
 
-                if (t > result) { t = result; }
+                if (lastRecord > result) { lastRecord = result; }
 
                 // Aktualizacja informacji o rekordach
-                lbInfo.Text = "Wszystkich elementów: " + result.ToString() + ". Wyświetlana strona wyników " + CurrentPage.ToString() + " z " + TotalPages.ToString() + ". Rekordy od " + f.ToString() + " do " + t.ToString() + ".";
+                lbInfo.Text = "Wszystkich elementów: " + result.ToString() + ". Wyświetlana strona wyników " + CurrentPage.ToString() + " z " + TotalPages.ToString() + ". Rekordy od " + firstRecord.ToString() + " do " + lastRecord.ToString() + ".";
             }
             catch (Exception ex)
             {
@@ -194,7 +194,7 @@ namespace ElneRio
 
         private void btRemoveSelected_Click(object sender, EventArgs e)
         {
-            int result = 0;
+            int failedCount = 0;
 
             if (MessageBox.Show("Czy chcesz usunąć zaznaczone powiązania?", "Potwierdzenie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
@@ -219,7 +219,7 @@ namespace ElneRio
                             cmd.Parameters["@customerId"].Value = Convert.ToInt32(dgvCustomerLinks.Rows[a].Cells[5].Value);
                             if (cmd.ExecuteNonQuery() == 0)
                             {
-                                result++;
+                                failedCount++;
                             }
                         }
                     }
@@ -231,14 +231,14 @@ namespace ElneRio
                     {
                         conn.Close();
                     }
-                    result++;
+                    failedCount++;
                 }
 
                 RefreshResults();
 
                 Cursor = Cursors.Default;
 
-                if (result == 0)
+                if (failedCount == 0)
                 {
                     MessageBox.Show("Powiązanie zostało usunięte");
                 }

@@ -42,7 +42,7 @@ namespace ElneRio
             operacjeB2BToolStripMenuItem.Visible = false;
             zerujDateSynchronizacjiKlientówToolStripMenuItem.Visible = false;
             ShowSplash(true, false);
-            startup = new StartUp("WFMAG", "ElneRio PrestaShop-WFMAG", 10206);
+            startup = new StartUp(ProgramInfo.SystemName, ProgramInfo.ProgramName, ProgramInfo.ProgramVersion);
             bool couldBeConfigured = startup.Configure(false);
             if (couldBeConfigured)
             {
@@ -54,8 +54,8 @@ namespace ElneRio
                 ProgramInfo.ProgramDataPath = startup.GetProgramDataPath();
                 ProgramInfo.LogFilePath = startup.GetLogFilePath();
                 BraraTra.LogWriter.SetLogFilePath(ProgramInfo.LogFilePath);
-                bool dbConnection = startup.CheckConnection();
-                if (!dbConnection)
+                bool connected = startup.CheckConnection();
+                if (!connected)
                 {
                     MessageBox.Show("Program nie jest poprawnie skonfigurowany. Dalsze działanie jest niemożliwe.\nUruchom ponownie program i dokonaj konfiguracji.", "Błąd programu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     ResetForm rs = new ResetForm(0);
@@ -141,15 +141,15 @@ namespace ElneRio
                 mst = new MultiStoreTools(ConnectionString, LicenseCheck.LimitedClients);
                 StoreList = mst.getStoreList();
                 cbShopList.Items.Clear();
-                DataTable ds = new DataTable();
-                ds.Columns.Add("id", typeof(Int32));
-                ds.Columns.Add("name", typeof(String));
+                DataTable storeTable = new DataTable();
+                storeTable.Columns.Add("id", typeof(Int32));
+                storeTable.Columns.Add("name", typeof(String));
                 foreach (KeyValuePair<Int32, String> pair in StoreList)
                 {
                     cbShopList.Items.Add(pair);
-                    ds.Rows.Add(new Object[] { pair.Key, pair.Value });
+                    storeTable.Rows.Add(new Object[] { pair.Key, pair.Value });
                 }
-                cbShopList.DataSource = ds;
+                cbShopList.DataSource = storeTable;
                 cbShopList.ValueMember = "id";
                 cbShopList.DisplayMember = "name";
                 cbShopList.Refresh();
@@ -306,7 +306,7 @@ namespace ElneRio
 
         private void btSynchronize_Click(object sender, EventArgs e)
         {
-            ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, 0);
+            ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, Taltanor.PluginPrestaShop.PluginPrestaShop.OperationType_SynchronizeAll);
             progressBarForm.ShowDialog();
             // Any text in Bledy after the dialog closes counts as failure; it is written to the
             // log before the message is shown.
@@ -710,9 +710,9 @@ namespace ElneRio
                 DialogResult answer2 = MessageBox.Show("Czy chcesz zrezygnować z przeprowadzenia kontroli powiązań produktów?", "Kontrola integralności danych", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (answer2 == DialogResult.No)
                 {
-                    // The second argument selects the operation: -1 here runs the link check,
-                    // while btSynchronize_Click passes 0 for a normal synchronisation.
-                    ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, -1);
+                    // The second argument selects the operation: here it runs the link check,
+                    // while btSynchronize_Click requests a normal synchronisation.
+                    ProgressBarForm progressBarForm = new ProgressBarForm(SourceId, Taltanor.PluginPrestaShop.PluginPrestaShop.OperationType_ProductLinksCheck);
                     progressBarForm.ShowDialog();
                     progressBarForm.Dispose();
                     if (Taltanor.PluginPrestaShop.PluginPrestaShop.Bledy.Length > 0)
@@ -741,41 +741,41 @@ namespace ElneRio
 
         private void zarzadzaniePowiazaniamiProduktowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProductLinksManagement flForm = new ProductLinksManagement(ConnectionString, SourceId);
-            flForm.ShowDialog();
-            flForm.Dispose();
+            ProductLinksManagement productLinksForm = new ProductLinksManagement(ConnectionString, SourceId);
+            productLinksForm.ShowDialog();
+            productLinksForm.Dispose();
         }
 
         private void zarzadzaniePowiazaniamiKontKlientowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CustomerLinksManagement flForm = new CustomerLinksManagement(ConnectionString, SourceId);
-            flForm.ShowDialog();
-            flForm.Dispose();
+            CustomerLinksManagement customerLinksForm = new CustomerLinksManagement(ConnectionString, SourceId);
+            customerLinksForm.ShowDialog();
+            customerLinksForm.Dispose();
         }
 
         private void ręcznyImportZamówieniaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ImportOrderForm flForm = new ImportOrderForm(ConnectionString, SourceId);
-            flForm.ShowDialog();
-            flForm.Dispose();
+            ImportOrderForm importOrderForm = new ImportOrderForm(ConnectionString, SourceId);
+            importOrderForm.ShowDialog();
+            importOrderForm.Dispose();
         }
 
         private void zbiorczyEksportDokumentówToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            B2BDocumentSendAddForm flForm = new B2BDocumentSendAddForm(SourceId, ConnectionString, CompanyId);
-            flForm.ShowDialog();
+            B2BDocumentSendAddForm documentSendAddForm = new B2BDocumentSendAddForm(SourceId, ConnectionString, CompanyId);
+            documentSendAddForm.ShowDialog();
         }
 
         private void usuwanieDokumentówToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            B2BDocumentRemoveForm flForm = new B2BDocumentRemoveForm(SourceId, ConnectionString, CompanyId);
-            flForm.ShowDialog();
+            B2BDocumentRemoveForm documentRemoveForm = new B2BDocumentRemoveForm(SourceId, ConnectionString, CompanyId);
+            documentRemoveForm.ShowDialog();
         }
 
         private void tworzenieKontKlientówWSklepieToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            B2BCustomerAccountCreateForm flForm = new B2BCustomerAccountCreateForm(SourceId, ConnectionString, CompanyId);
-            flForm.ShowDialog();
+            B2BCustomerAccountCreateForm accountCreateForm = new B2BCustomerAccountCreateForm(SourceId, ConnectionString, CompanyId);
+            accountCreateForm.ShowDialog();
         }
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)

@@ -20,19 +20,19 @@ namespace ElneRio
         {
             // Records the shop price groups already taken by a price level. Only keys are used;
             // the value simply repeats the key.
-            Dictionary<int, int> Dic = new Dictionary<int, int>();
+            Dictionary<int, int> usedShopPriceGroups = new Dictionary<int, int>();
 
 
             // w pętli pobrane załądowanie każdej komórki wiersza
             foreach (DataGridViewRow row in dgvPriceList.Rows)
             {
                 // konwersja z object.ToString(), czyli string na int
-                int pl_id = Convert.ToInt32(row.Cells[1].Value.ToString());
+                int shopPriceGroupId = Convert.ToInt32(row.Cells[1].Value.ToString());
 
                 // A group id above zero seen on an earlier row means two price levels point to the
                 // same shop group. Zero means the row is not linked, so it may appear on any
                 // number of rows.
-                if ((pl_id > 0) & Dic.ContainsKey(pl_id))
+                if ((shopPriceGroupId > 0) & usedShopPriceGroups.ContainsKey(shopPriceGroupId))
                 {
                     // Brings the prices tab forward so the conflicting assignments are visible
                     // behind the message box.
@@ -45,9 +45,9 @@ namespace ElneRio
 
                 // This second test is always the opposite of the first for a positive id, so Add
                 // never meets an existing key and never throws.
-                if ((pl_id > 0) & !Dic.ContainsKey(pl_id))
+                if ((shopPriceGroupId > 0) & !usedShopPriceGroups.ContainsKey(shopPriceGroupId))
                 {
-                    Dic.Add(pl_id, pl_id);
+                    usedShopPriceGroups.Add(shopPriceGroupId, shopPriceGroupId);
                 }
 
             }
@@ -457,11 +457,11 @@ namespace ElneRio
                 ChkListItem chkItem = ((ChkListItem)chlStockAdjustmentFieldList.Items[x]);
                 if (chlStockAdjustmentFieldList.GetItemChecked(x))
                 {
-                    Parameters.ParameterItemSave(Convert.ToInt32(chkItem.ItemId), 0, 0, 1, "paStockAdjustmentFieldList", 1, chkItem.ItemValue, true, 0, "");
+                    Parameters.ParameterItemSave(chkItem.ItemId, 0, 0, 1, "paStockAdjustmentFieldList", 1, chkItem.ItemValue, true, 0, "");
                 }
                 else
                 {
-                    Parameters.ParameterItemSave(Convert.ToInt32(chkItem.ItemId), 0, 0, 1, "paStockAdjustmentFieldList", 0, chkItem.ItemValue, false, 0, "");
+                    Parameters.ParameterItemSave(chkItem.ItemId, 0, 0, 1, "paStockAdjustmentFieldList", 0, chkItem.ItemValue, false, 0, "");
                 }
             }
 
@@ -808,22 +808,20 @@ namespace ElneRio
                     Parameters.ParameterItemSave(Convert.ToInt32(row.Cells[3].Value.ToString()), 0, 0, 1, "paPriceLevelList", Convert.ToInt32(row.Cells[5].Value), row.Cells[0].Value.ToString(), false, Convert.ToInt32(row.Cells[1].Value.ToString()), "");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // The message is read only to be discarded, so a failed row silently skips the
-                // rows after it.
-                string str1 = ex.Message;
+                // The error is ignored, so a failed row silently skips the rows after it.
             }
 
 
             // zapis statusów
-            SqlConnection conn_tmp = new SqlConnection(ConnectionString);
+            SqlConnection connection = new SqlConnection(ConnectionString);
             // A single command is reused for every row; only the two status ids change. @sourceId
             // is set once for the whole loop.
             try
             {
-                conn_tmp.Open();
-                SqlCommand SqlCmd = conn_tmp.CreateCommand();
+                connection.Open();
+                SqlCommand SqlCmd = connection.CreateCommand();
 
 
                 SqlCmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -845,13 +843,13 @@ namespace ElneRio
                     SqlCmd.Parameters["@targetStatusId"].Value = Convert.ToInt32(row.Cells[2].Value.ToString()); ;
                     SqlCmd.ExecuteNonQuery();
                 }
-                conn_tmp.Close();
+                connection.Close();
             }
             catch (Exception)
             {
                 // The connection is closed on both paths. The same result could be had with a
                 // finally block.
-                conn_tmp.Close();
+                connection.Close();
             }
 
 
@@ -874,9 +872,8 @@ namespace ElneRio
                     Parameters.ParameterItemSave(Convert.ToInt32(row.Cells[3].Value.ToString()), 0, 0, 1, "paDeliveryFormList", Convert.ToInt32(row.Cells[4].Value), row.Cells[0].Value.ToString(), false, Convert.ToInt32(row.Cells[1].Value.ToString()), "");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str1 = ex.Message;
             }
 
             Parameters.DeliveryForm2List = true;
@@ -894,9 +891,8 @@ namespace ElneRio
                     Parameters.ParameterItemSave(Convert.ToInt32(row.Cells[3].Value.ToString()), 0, 0, 1, "paDeliveryForm2List", Convert.ToInt32(row.Cells[4].Value), row.Cells[0].Value.ToString(), false, Convert.ToInt32(row.Cells[1].Value.ToString()), "");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str1 = ex.Message;
             }
 
 
@@ -918,9 +914,8 @@ namespace ElneRio
                     Parameters.ParameterItemSave(Convert.ToInt32(row.Cells[3].Value.ToString()), 0, 0, 1, "paPaymentFormList", Convert.ToInt32(row.Cells[4].Value), row.Cells[0].Value.ToString(), false, Convert.ToInt32(row.Cells[1].Value.ToString()), "");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str1 = ex.Message;
             }
 
             Parameters.StockManagerWarehouseList = true;
@@ -941,9 +936,8 @@ namespace ElneRio
                     Parameters.ParameterItemSave(Convert.ToInt32(row.Cells[5].Value.ToString()), 0, 0, 1, "paStockManagerWarehouseList", Convert.ToInt32(row.Cells[3].Value), row.Cells[0].Value.ToString(), System.Convert.ToBoolean(row.Cells[1].Value), Convert.ToInt32(row.Cells[2].Value), "");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str1 = ex.Message;
             }
 
             // The window closes even when parts of the save failed silently above.
@@ -1014,7 +1008,7 @@ namespace ElneRio
             }
         }
 
-        private void PriceListSetVisivility()
+        private void PriceListSetVisibility()
         {
             if (chPriceSynchronizeAdditionalPrices.Checked)
             {
@@ -1189,7 +1183,7 @@ namespace ElneRio
 
         private void chPriceSynchronizeAdditionalPrices_CheckedChanged(object sender, EventArgs e)
         {
-            PriceListSetVisivility();
+            PriceListSetVisibility();
         }
 
         private void rbStockWarehouseOnlySelected0_CheckedChanged(object sender, EventArgs e)
@@ -1204,7 +1198,7 @@ namespace ElneRio
 
         private void rbPriceSynchronizationMethod2_CheckedChanged(object sender, EventArgs e)
         {
-            PriceListSetVisivility();
+            PriceListSetVisibility();
         }
 
         private void chExportProductAttributes_CheckedChanged_1(object sender, EventArgs e)

@@ -229,9 +229,8 @@ namespace ElneRio
 
                     SqlDataReader reader = cmdShop.ExecuteReader();
 
-                    // Entries found in the database are removed from dictTemp, so only shop
-                    // payment forms with no stored row are left to be inserted after the loop.
-                    var dictTemp = dictPaymentFormList;
+                    // Entries found in the database are removed from dictPaymentFormList, so only
+                    // shop payment forms with no stored row are left to be inserted after the loop.
                     while (reader.Read())
                     {
                         int valueId = Convert.ToInt32(reader["valueId"]);
@@ -252,7 +251,7 @@ namespace ElneRio
                                 // rather than inserted again.
                                 Parameters.ParameterItemSave(Convert.ToInt32(reader["itemId"]), 0, 0, 1, "paPaymentFormList", valueId, nameTemp, false, foreignKey, "");
                             }
-                            dictTemp.Remove(valueId);
+                            dictPaymentFormList.Remove(valueId);
                         }
                     }
                     reader.Close();
@@ -262,7 +261,7 @@ namespace ElneRio
                         con.Close();
                     }
                     // dodanie brakujących form płatności
-                    foreach (var pair in dictTemp)
+                    foreach (var pair in dictPaymentFormList)
                     {
                         // ItemId 0 and foreignKey 0 are passed for new rows, so they are saved
                         // with no mapping to a warehouse form.
@@ -346,7 +345,6 @@ namespace ElneRio
 
                     SqlDataReader reader = cmdShop.ExecuteReader();
 
-                    var dictTemp = dictDeliveryFormList;
                     while (reader.Read())
                     {
                         int valueId = Convert.ToInt32(reader["valueId"]);
@@ -363,7 +361,7 @@ namespace ElneRio
                                 // to a different warehouse item.
                                 Parameters.ParameterItemSave(Convert.ToInt32(reader["itemId"]), 0, 0, 1, "paDeliveryForm2List", valueId, nameTemp, false, foreignKey, "");
                             }
-                            dictTemp.Remove(valueId);
+                            dictDeliveryFormList.Remove(valueId);
                         }
                     }
                     reader.Close();
@@ -373,7 +371,7 @@ namespace ElneRio
                         con.Close();
                     }
                     // dodanie brakujących form dostawy
-                    foreach (var pair in dictTemp)
+                    foreach (var pair in dictDeliveryFormList)
                     {
                         Parameters.ParameterItemSave(0, 0, 0, 1, "paDeliveryForm2List", pair.Key, pair.Value, false, 0, "");
                     }
@@ -1119,7 +1117,7 @@ namespace ElneRio
                 ProductsSetVisibility();
                 ProductExportCategoriesSetVisibility();
                 ProductExportAttributesSetVisibility();
-                PriceListSetVisivility();
+                PriceListSetVisibility();
                 ProductVariationsSetVisibility();
                 StockSetVisibility();
                 B2BDocumentFilterVisibility();

@@ -33,7 +33,7 @@ namespace ElneRio
             bool err = false;
             bool ok = false;
             int systemProductId = 0;
-            int actualProductId = 0;
+            int linkedProductId = 0;
             string systemCode = "";
             string productName = "";
 
@@ -92,7 +92,7 @@ namespace ElneRio
                     myReader.Read();
                     systemProductId = Convert.ToInt32(myReader["systemId"]);
                     productName = myReader["name"].ToString();
-                    actualProductId = Convert.ToInt32(myReader["productId"]);
+                    linkedProductId = Convert.ToInt32(myReader["productId"]);
                 }
                 myReader.Close();
                 myReader.Dispose();
@@ -102,7 +102,7 @@ namespace ElneRio
                     MessageBox.Show("W bazie nie ma towaru o indeksie " + SystemCode + ".", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     err = true;
                 }
-                if (!err && actualProductId > 0 & !withConversion)
+                if (!err && linkedProductId > 0 & !withConversion)
                 {
                     MessageBox.Show("Towar o indeksie " + SystemCode + " jest już powiązany z produktem w sklepie.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     err = true;
@@ -180,7 +180,7 @@ namespace ElneRio
                 {
                     systemCode = "";
                     productName = "";
-                    actualProductId = 0;
+                    linkedProductId = 0;
                     SqlCommand myCommand = myConnection.CreateCommand();
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "SELECT [systemId]=ISNULL(ID_ARTYKULU,0), [code]=ISNULL(INDEKS_KATALOGOWY,''), [name]=ISNULL(NAZWA,''), [productId]=pl_ProductId FROM dbo.yfi_ProductLinks LEFT JOIN ARTYKUL ON ID_ARTYKULU = pl_SystemProductId WHERE pl_SourceId = " + SourceId.ToString() + " AND pl_ProductId = " + ProductId.ToString() + " AND pl_ProductVariationId = " + ProductVariationId.ToString();
@@ -191,12 +191,12 @@ namespace ElneRio
                         myReader.Read();
                         systemProductId = Convert.ToInt32(myReader["systemId"]);
                         systemCode = myReader["code"].ToString();
-                        actualProductId = Convert.ToInt32(myReader["productId"]);
+                        linkedProductId = Convert.ToInt32(myReader["productId"]);
                     }
                     myReader.Close();
                     myReader.Dispose();
 
-                    if (actualProductId > 0)
+                    if (linkedProductId > 0)
                     {
                         string mess = "Product o ID " + ProductId.ToString();
                         if (ProductVariationId > 0)

@@ -55,16 +55,16 @@ namespace ElneRio
             // Liczba rekordów do przetwarzania
             int result = CountProductLinks();
             // Obliczenie liczby stron
-            int max = (int)Math.Ceiling((decimal)result / ResultPerPage);
+            int pageCount = (int)Math.Ceiling((decimal)result / ResultPerPage);
 
             // The combo box is rebuilt only when the page count changes, so paging alone does not
             // reset its item list.
-            if (TotalPages != max)
+            if (TotalPages != pageCount)
             {
                 // Jeśli zmieniła się liczba stron, aktualizuj combo boxa
                 cbPageList.Items.Clear();
 
-                for (int a = 1; a <= max; a++)
+                for (int a = 1; a <= pageCount; a++)
                 {
                     cbPageList.Items.Add(a);
                 }
@@ -72,24 +72,24 @@ namespace ElneRio
                 cbPageList.Refresh();
             }
 
-            TotalPages = max;
+            TotalPages = pageCount;
             // After deletions the current page can lie past the end; with no links TotalPages is
             // 0, so CurrentPage becomes 1 and the label shows records 1 to 0.
             if (CurrentPage > TotalPages) { CurrentPage = 1; }
             cbPageList.SelectedItem = CurrentPage;
 
-            int f = 1;
-            int t = 1;
+            int firstRecord = 1;
+            int lastRecord = 1;
 
             // Oblicznie numeru pierwszego rekordu danej strony
-            f = ResultPerPage * (CurrentPage - 1) + 1;
+            firstRecord = ResultPerPage * (CurrentPage - 1) + 1;
 
             // Obliczenie numeru ostatniego rekordu stony
-            t = f + ResultPerPage - 1;
-            if (t > result) { t = result; }
+            lastRecord = firstRecord + ResultPerPage - 1;
+            if (lastRecord > result) { lastRecord = result; }
 
             // Aktualizacja informacji o rekordach
-            lbInfo.Text = "Wszystkich elementów: " + result.ToString() + ". Wyświetlana strona wyników " + CurrentPage.ToString() + " z " + TotalPages.ToString() + ". Rekordy od " + f.ToString() + " do " + t.ToString() + ".";
+            lbInfo.Text = "Wszystkich elementów: " + result.ToString() + ". Wyświetlana strona wyników " + CurrentPage.ToString() + " z " + TotalPages.ToString() + ". Rekordy od " + firstRecord.ToString() + " do " + lastRecord.ToString() + ".";
         }
 
         private void RefreshResults()
@@ -177,11 +177,11 @@ namespace ElneRio
                 int productId = 0;
                 // If a cell cannot be converted, the catch keeps the IDs already read and leaves
                 // the rest at 0; a productId of 0 skips the deletion entirely.
-                int productVirationId = 0;
+                int productVariationId = 0;
                 try
                 {
                     productId = Convert.ToInt32(dgvProductLinks.Rows[e.RowIndex].Cells[3].Value);
-                    productVirationId = Convert.ToInt32(dgvProductLinks.Rows[e.RowIndex].Cells[4].Value);
+                    productVariationId = Convert.ToInt32(dgvProductLinks.Rows[e.RowIndex].Cells[4].Value);
                 }
                 catch { }
 
@@ -196,25 +196,25 @@ namespace ElneRio
                     {
                         msg = msg + " dla towaru o symbolu " + symbol;
                         msg = msg + " (produkt ID " + productId;
-                        if (productVirationId > 0)
+                        if (productVariationId > 0)
                         {
-                            msg = msg + ", wariant ID " + productVirationId;
+                            msg = msg + ", wariant ID " + productVariationId;
                         }
                         msg = msg + ")";
                     }
                     else
                     {
                         msg = msg + " dla produktu o ID " + productId;
-                        if (productVirationId > 0)
+                        if (productVariationId > 0)
                         {
-                            msg = msg + ", wariant ID " + productVirationId;
+                            msg = msg + ", wariant ID " + productVariationId;
                         }
                     }
                     msg = msg + "?";
 
                     if (MessageBox.Show(msg, "Potwierdzenie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        if (RemoveProductLink(productId, productVirationId))
+                        if (RemoveProductLink(productId, productVariationId))
                         {
                             MessageBox.Show("Powiązanie zostało usunięte");
                         }
@@ -343,7 +343,7 @@ namespace ElneRio
 
         private void btRemoveSelected_Click(object sender, EventArgs e)
         {
-            int result = 0;
+            int failedCount = 0;
 
             if (MessageBox.Show("Czy chcesz usunąć zaznaczone powiązania?", "Potwierdzenie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
@@ -365,19 +365,19 @@ namespace ElneRio
                     {
                         // Usuwanie produktu
                         int productId = 0;
-                        int productVirationId = 0;
+                        int productVariationId = 0;
                         try
                         {
                             productId = Convert.ToInt32(dgvProductLinks.Rows[a].Cells[3].Value);
-                            productVirationId = Convert.ToInt32(dgvProductLinks.Rows[a].Cells[4].Value);
+                            productVariationId = Convert.ToInt32(dgvProductLinks.Rows[a].Cells[4].Value);
                         }
                         catch { }
 
                         // Unlike the single delete, this path calls RemoveProductLink even when
                         // productId is 0, and such a call counts as a failure if it returns false.
-                        if (!RemoveProductLink(productId, productVirationId, true))
+                        if (!RemoveProductLink(productId, productVariationId, true))
                         {
-                            result++;
+                            failedCount++;
                         }
                     }
                 }
@@ -386,13 +386,13 @@ namespace ElneRio
 
                 Cursor = Cursors.Default;
 
-                if (result == 0)
+                if (failedCount == 0)
                 {
                     MessageBox.Show("Powiązanie zostało usunięte");
                 }
                 else
                 {
-                    result++;
+                    failedCount++;
                     MessageBox.Show("Wystąpił błąd podczas usuwania powiązania", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -404,7 +404,6 @@ namespace ElneRio
             // up in the count and the page list.
             ProductLinkAddForm pf = new ProductLinkAddForm(ConnectionString, SourceId);
             pf.ShowDialog();
-            DialogResult r = pf.DialogResult;
             pf.Dispose();
             RefreshResults();
         }
