@@ -7,9 +7,9 @@ using Taltanor.Startup;
 using Xunit;
 using static Tests.TestSupport;
 
-namespace Tests.Faults
+namespace Tests.Startup
 {
-    public class FaultsStartUpTests
+    public class FirstStartTests
     {
         [Fact]
         public void FirstStartAsksToConfigureNow()

@@ -7,9 +7,9 @@ using Taltanor.PluginPrestaShop;
 using Xunit;
 using static Tests.TestSupport;
 
-namespace Tests.Faults
+namespace Tests.Library
 {
-    public class FaultsLibraryTests
+    public class LibraryTests
     {
         private static Size Resize(int width, int height)
         {
