@@ -345,17 +345,7 @@ namespace ElneRio
                 ProgramInfo.CompanyId = CompanyId;
                 ProgramInfo.ConnectionString = startup.GetConnectionString();
                 ProgramInfo.LogFilePath = startup.GetLogFilePath();
-                Parameters.GetParameters(ProgramInfo.ConnectionString, SourceId, 0);
-                Parameters.PrepareSendBuffer = true;
-                Parameters.ModuleB2B = ModuleB2B;
-                Parameters.ModuleB2BPriceRules = ModuleB2BPriceRules;
-                Parameters.ModuleB2BDocumentDelivery = ModuleB2BDocumentDelivery;
-                Parameters.ModuleAsystent = ModuleAsystent;
-                Parameters.ModuleShopAdvancedStock = ModuleShopAdvancedStock;
-                Parameters.ModuleStockManagerReservations = ModuleStockManagerReservations;
-                SourceName = Parameters.ShopName;
-                Taltanor.PluginPrestaShop.PluginPrestaShop.Configure(ProgramInfo.ConnectionString, Parameters.ShopUrl, Parameters.ShopAuthKey, SourceId, CompanyId);
-                ShowProgramStatus();
+                LoadSourceParameters();
             }
             else
             {
@@ -816,24 +806,7 @@ namespace ElneRio
                 Cursor.Current = Cursors.WaitCursor;
 
                 SourceId = sourceId;
-                // Parameters are reloaded for the newly selected source, so everything read from
-                // Parameters afterwards refers to that store.
-                Parameters.GetParameters(ProgramInfo.ConnectionString, SourceId, 0);
-                // These flags come from the license, not from the per-source parameters. They are
-                // copied back from the fields set in the constructor so they stay as licensed
-                // after the reload.
-                Parameters.PrepareSendBuffer = true;
-                Parameters.ModuleB2B = ModuleB2B;
-                Parameters.ModuleB2BPriceRules = ModuleB2BPriceRules;
-                Parameters.ModuleB2BDocumentDelivery = ModuleB2BDocumentDelivery;
-                Parameters.ModuleAsystent = ModuleAsystent;
-                Parameters.ModuleShopAdvancedStock = ModuleShopAdvancedStock;
-                Parameters.ModuleStockManagerReservations = ModuleStockManagerReservations;
-                SourceName = Parameters.ShopName;
-
-                // Konfiguracja biblioteki dostępu do sklepu
-                Taltanor.PluginPrestaShop.PluginPrestaShop.Configure(ProgramInfo.ConnectionString, Parameters.ShopUrl, Parameters.ShopAuthKey, SourceId, CompanyId);
-                ShowProgramStatus();
+                LoadSourceParameters();
 
                 Cursor.Current = Cursors.Default;
             }
@@ -844,6 +817,28 @@ namespace ElneRio
                     MessageBox.Show("Nie można przeprowadzić operacji.", "Komunikat", MessageBoxButtons.OK);
                 }
             }
+        }
+
+        private void LoadSourceParameters()
+        {
+            // Parameters are reloaded for the current source and connection, so everything read
+            // from Parameters afterwards refers to that store.
+            Parameters.GetParameters(ProgramInfo.ConnectionString, SourceId, 0);
+            // These flags come from the license, not from the per-source parameters. They are
+            // copied back from the fields set in the constructor so they stay as licensed
+            // after the reload.
+            Parameters.PrepareSendBuffer = true;
+            Parameters.ModuleB2B = ModuleB2B;
+            Parameters.ModuleB2BPriceRules = ModuleB2BPriceRules;
+            Parameters.ModuleB2BDocumentDelivery = ModuleB2BDocumentDelivery;
+            Parameters.ModuleAsystent = ModuleAsystent;
+            Parameters.ModuleShopAdvancedStock = ModuleShopAdvancedStock;
+            Parameters.ModuleStockManagerReservations = ModuleStockManagerReservations;
+            SourceName = Parameters.ShopName;
+
+            // Konfiguracja biblioteki dostępu do sklepu
+            Taltanor.PluginPrestaShop.PluginPrestaShop.Configure(ProgramInfo.ConnectionString, Parameters.ShopUrl, Parameters.ShopAuthKey, SourceId, CompanyId);
+            ShowProgramStatus();
         }
 
         private void zerujDateSynchronizacjiKlientówToolStripMenuItem_Click(object sender, EventArgs e)
