@@ -17,11 +17,7 @@ namespace ElneRio
         /// the start of every reload.
         /// </summary>
         private static bool initialized = false;
-        /// <summary>
-        /// This flag is never read from the table in GetParameters, so after a reload it keeps its
-        /// in-memory value even though its setter persists it.
-        /// </summary>
-        private static bool prepareSendBuffer = true;
+        private static bool prepareSendBuffer = true;              //paPrepareSendBuffer
 
         /// <summary>
         /// Both ids are the key of every row read and written by this class. Zero for both is the
@@ -407,6 +403,7 @@ namespace ElneRio
 			stockManagerWarehouseList = false;
 			useStockManagerReservations = false;
             useShopAdvancedStock = false;
+            prepareSendBuffer = true;
 
 			// pobranie danych sklepu
 			SqlConnection sqlConnection = new SqlConnection(connectionString);
@@ -1006,8 +1003,11 @@ namespace ElneRio
 							useShopAdvancedStock = Convert.ToBoolean(Convert.ToInt32(sqlReader[3]));
 							break;
 
-						// Unknown names are skipped silently. This includes names saved by setters
-						// that have no case here, such as paPrepareSendBuffer.
+						case "paPrepareSendBuffer":
+							prepareSendBuffer = Convert.ToBoolean(Convert.ToInt32(sqlReader[3]));
+							break;
+
+						// Unknown names are skipped silently.
 						default:
 							break;
 					}
@@ -3310,13 +3310,9 @@ namespace ElneRio
 			{
 				return prepareSendBuffer;
 			}
-			// This flag is persisted like the other flags, but GetParameters has no case for
-			// paPrepareSendBuffer. The stored row is therefore not read back, and the field keeps
-			// its in-memory value across loads.
 			set
 			{
 				prepareSendBuffer = value;
-				// The name saved here has no matching case in the load switch.
 				ParameterSave(0, "paPrepareSendBuffer", Convert.ToInt32(value).ToString(), " ");
 			}
 		}

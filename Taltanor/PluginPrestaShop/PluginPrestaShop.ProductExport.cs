@@ -163,7 +163,7 @@ namespace Taltanor.PluginPrestaShop {
 
                 SqlCommand ex6 = cn2.CreateCommand();
                 ex6.CommandType = CommandType.Text;
-                ex6.CommandText = "SELECT ISNULL((SELECT TOP 1 skrot FROM dbo.JEDNOSTKA WHERE ID_ARTYKULU = @productId AND ID_JEDNOSTKI = @unitId ORDER BY ID_JEDNOSTKI)'szt.')";
+                ex6.CommandText = "SELECT ISNULL((SELECT TOP 1 skrot FROM dbo.JEDNOSTKA WHERE ID_ARTYKULU = @productId AND ID_JEDNOSTKI = @unitId ORDER BY ID_JEDNOSTKI),'szt.')";
                 ex6.CommandTimeout = PluginPrestaShop.polecenieTimeout;
                 ex6.Parameters.Add("@productId", SqlDbType.Int);
                 ex6.Parameters.Add("@unitId", SqlDbType.Int);
@@ -455,9 +455,10 @@ namespace Taltanor.PluginPrestaShop {
                         // For unit types other than 1, prices and stock are restated per sale
                         // unit. Type 3 takes the ratio from the reference unit, and other types
                         // take the sell unit ratio. With a ratio of 10, a price of 2 becomes 20
-                        // and a stock of 50 becomes 5.
+                        // and a stock of 50 becomes 5. The unit sent is the one the prices are
+                        // stated in.
+                        string unit = dr1["unit"].ToString();
                         if (jednostkaMiaryTyp != 1) {//nie sztuki
-                            string unit = dr1["unit"].ToString();
                             if (jednostkaMiaryTyp == 3) {//przelicznik dla jednostkatowego
                                 ex5.Parameters["@productId"].Value = Convert.ToInt32(dr1["systemProductId"]);
                                 ex5.Parameters["@unitId"].Value = Convert.ToInt32(dr1["referenceUnitId"]);
@@ -488,7 +489,7 @@ namespace Taltanor.PluginPrestaShop {
                         paramSb.Append("&data[" + iStr + "][priceNet]=" + priceNet.ToString());
 
                         paramSb.Append("&data[" + iStr + "][priceGros]=" + priceGros.ToString());
-                        paramSb.Append("&data[" + iStr + "][unit]=" + dr1["unit"].ToString());
+                        paramSb.Append("&data[" + iStr + "][unit]=" + unit);
                         paramSb.Append("&data[" + iStr + "][weight]=" + weight.ToString());
                         paramSb.Append("&data[" + iStr + "][width]=" + (Convert.ToDecimal(dr1["width"]) * dimRatio).ToString());
                         paramSb.Append("&data[" + iStr + "][height]=" + (Convert.ToDecimal(dr1["height"]) * dimRatio).ToString());
@@ -711,6 +712,8 @@ namespace Taltanor.PluginPrestaShop {
                                     priceNet2 = priceGros2 / (1 + (Convert.ToDecimal(dr1["taxRate"]) / 100));
                                     priceNet2 = Math.Round(priceNet2, 6);
                                 }
+                                // The special is stated in the same unit as the regular net.
+                                priceNet2 = priceNet2 * unitRatio;
                                 // A special is sent when its net is positive and below the regular
                                 // net, or when it carries its own discount. For example, a regular
                                 // net of 100 and a special of 80 give a 20 (%) discount. The
@@ -788,13 +791,13 @@ namespace Taltanor.PluginPrestaShop {
                                 filter = "!";
                             }
                             foreach (KeyValuePair<string, string> pair in ExtraFieldsNames) {
-                                // With the filter on, only names ending in "!" are exported, and a
-                                // leading "!" is removed. With the filter off, the filter is
+                                // With the filter on, only names ending in "!" are exported, and
+                                // that trailing "!" is removed. With the filter off, the filter is
                                 // empty, so every name passes and nothing is removed.
                                 if ((ElneRio.Parameters.ExportProductFeaturesFilter && pair.Value.EndsWith(filter)) || !ElneRio.Parameters.ExportProductFeaturesFilter) {
                                     string attrName = pair.Value;
-                                    if (attrName.StartsWith(filter)) {
-                                        attrName = attrName.Substring(filter.Length);
+                                    if (attrName.EndsWith(filter)) {
+                                        attrName = attrName.Substring(0, attrName.Length - filter.Length);
                                     }
                                     string attrValue = "";
                                     if (drList.ContainsKey(pair.Key)) {

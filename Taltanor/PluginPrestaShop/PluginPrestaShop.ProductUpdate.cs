@@ -700,7 +700,7 @@ namespace Taltanor.PluginPrestaShop
                         {
                             string featureFilter = "";
                             // With the filter on, only field titles ending in "!" are exported,
-                            // and a leading "!" is removed from the name. With the filter off,
+                            // and that trailing "!" is removed from the name. With the filter off,
                             // every extra field is exported.
                             if (ElneRio.Parameters.ExportProductFeaturesFilter) featureFilter = "!";
                             foreach (KeyValuePair<string, string> ep in ExtraFieldsNames)
@@ -709,7 +709,7 @@ namespace Taltanor.PluginPrestaShop
                                 {
                                     string eKey = ep.Value;
                                     // ustaw parametry
-                                    if (eKey.StartsWith(featureFilter)) eKey = eKey.Substring(featureFilter.Length);
+                                    if (eKey.EndsWith(featureFilter)) eKey = eKey.Substring(0, eKey.Length - featureFilter.Length);
                                     string eVal = "";
                                     if (extraProductFields.ContainsKey(ep.Key))
                                     {
